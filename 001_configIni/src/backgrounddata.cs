@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using IniIo;
 using System.Management;      //管理CPU序列号
 
 namespace configIni
