@@ -19,7 +19,6 @@ using VCM100login;
 using Microsoft.Win32;
 using System.Text.RegularExpressions;
 using System.Linq;
-using ancheInter;
 using Microsoft.Reporting.WinForms;
 
 

@@ -292,7 +292,7 @@ namespace vehicleContour
             WindowsHelper.WindowsBits b = WindowsHelper.GetWindowsBits();
             // A 32-bit process on 64-bit Windows sees HKLM\SOFTWARE redirected, so the Wow6432Node
             // paths are used to reach the same keys.
-            if (b == WindowsHelper.WindowsBits.WOW64)
+            if (b == WindowsHelper.WindowsBits.OS64Bits)
             {
                 key = @"SOFTWARE\Wow6432Node\LWH25B\Register.INI";
                 key3 = @"SOFTWARE\Wow6432Node\LWH25B";
@@ -370,10 +370,10 @@ namespace vehicleContour
 
         private void buttonLoginIn_Click(object sender, EventArgs e)
         {
-            string loginstr = vcmlogin.checkUserIsAlive(textBoxUserName.Text, textBoxPassword.Text);
-            // A result of "-2" means the login was rejected. Login is also refused whenever
-            // workModeInNet is set.
-            if (loginstr != "-2" && !workModeInNet)
+            // In network mode the constructor has already logged in "netuser"; otherwise the
+            // database checks the typed user, and a result of "-2" means the login was rejected.
+            string loginstr = workModeInNet ? usernow.name : vcmlogin.checkUserIsAlive(textBoxUserName.Text, textBoxPassword.Text);
+            if (loginstr != "-2")
             {
                 usernow.name = loginstr;
                 usernow.loginsuccess = true;

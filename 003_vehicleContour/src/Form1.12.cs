@@ -5,8 +5,6 @@ using System.Runtime.InteropServices;
 using Emgu.CV;
 using Emgu.CV.Structure;
 using Emgu.CV.UI;
-using Emgu.CV.CvEnum;
-using Emgu.CV.GPU;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
@@ -17,14 +15,11 @@ using VCM100login;
 using configIni;
 using Microsoft.VisualBasic.PowerPacks;
 using SYS_MODEL;
-using SYS_DAL;
-using motorbreaktest;
 using System.Drawing.Printing;
 using Microsoft.Reporting.WinForms;
 using System.Net.Sockets;
 using System.Runtime.Remoting;
 using SoftRegister;
-using locationData;
 
 namespace vehicleContour
 {

@@ -8,7 +8,6 @@ using Microsoft.VisualBasic.PowerPacks;
 using System.IO.Ports;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.CV.CvEnum;
 using Microsoft.Win32;
 using System.Runtime.InteropServices;
 using Dynamometer;

@@ -13,12 +13,13 @@ using System.Drawing.Printing;
 using System.Reflection;
 using Emgu.CV.Structure;
 using System.Drawing;
-using Emgu.CV.VideoSurveillance;
 using SYS_MODEL;
 using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Data;
+using calvoVik;
+using xinDunInter;
 
 
 namespace vehicleContour
@@ -915,6 +916,82 @@ namespace vehicleContour
             isZzTestFinished = true;
             INIIO.saveZbzlInf(vehicleprofile.zbzl.ToString());
             isResultEffective = true;
+            buttontext(shapeButtonStart, "开始");
+            isTesting = false;
+        }
+        #endregion
+        #region 地秤整备质量
+        /// <summary>
+        /// Floor-scale test (方式 3, BA_Protocol): waits until the scale holds at least 地磅限值 and
+        /// stays within 稳定重量 for 稳定时间 seconds, takes the mass through the floor-scale
+        /// computation of button5_Click_1, judges it against the declared mass in YL4, saves,
+        /// prints when auto-print is on and reports the finish to the platform.
+        /// </summary>
+        private void testProcess_Ellatia()
+        {
+            try
+            {
+                int stable = 0;
+                int lastweight = 0;
+                while (stable < zbzlconfigdata.StatbleTime * 10)
+                {
+                    Thread.Sleep(100);
+                    int weight = (int)badbconfig.weight;
+                    if (weight >= zbzlconfigdata.LoadometerXz && Math.Abs(weight - lastweight) <= zbzlconfigdata.StableWeight)
+                        stable++;
+                    else
+                        stable = 0;
+                    lastweight = weight;
+                    Msg(labelRow2, panelROW2, addLength(weight.ToString(), 5) + " kg", Color.Yellow);
+                }
+                isStartTest = true;
+                button5_Click_1(null, EventArgs.Empty);
+                isStartTest = false;
+
+                int n = 0;
+                vehicleprofile.zbzlstring = vehicleprofile.zbzl.ToString();
+                vehicleprofile.zbzlpd = "";
+                vehicleprofile.zbzlbzstirng = "";
+                vehicleprofile.zbzlwcstring = "";
+                if (int.TryParse(carTested.YL4, out n))
+                {
+                    vehicleprofile.zbzlbz = n;
+                    vehicleprofile.zbzlabswc = vehicleprofile.zbzl - vehicleprofile.zbzlbz;
+                    vehicleprofile.zbzlwc = Math.Round(vehicleprofile.zbzlabswc * 100.0 / ((vehicleprofile.zbzlbz * 1.0)), 1);
+                    if ((carTested.YL1 == "1" && judgeconfigdata.xcZz) || (carTested.YL1 == "0" && judgeconfigdata.Zz))
+                        vehicleprofile.zbzlpd = judgeZzData(vehicleprofile.zbzlabswc, vehicleprofile.zbzlwc, true);
+                    vehicleprofile.zbzlbzstirng = n.ToString();
+                    vehicleprofile.zbzlwcstring = (vehicleprofile.zbzlabswc) + "(" + vehicleprofile.zbzlwc.ToString("0.0") + "%)";
+                }
+                vehicleprofile.totalpd = vehicleprofile.zbzlpd == "不合格" ? "不合格" : "合格";
+                Msg(labelRM, panelRM, vehicleprofile.zbzlstring, Color.Lime);
+                Msg(labelRMbz, panelRMbz, vehicleprofile.zbzlbzstirng, Color.Lime);
+                Msg(labelRMpd, panelRMpd, vehicleprofile.zbzlpd, Color.Lime);
+                Msg(labelZBZL, panelZBZL, "整备质量:" + vehicleprofile.zbzlstring, Color.Yellow);
+
+                saveedLsh = saveCarDetected();
+                if (saveedLsh != "-2" && printerinfdata.IsAutoPrint == "Y")
+                    autoPrint(saveedLsh);
+                INIIO.saveZbzlInf(vehicleprofile.zbzlstring);
+                isResultEffective = true;
+                if (backdata.NetMode == "ff" && radioButtonNet.Checked)
+                {
+                    ff18C58 WBJSZSTJ_18C58 = new ff18C58(carTested.CLID.Split('_')[0], stationinfdata.Jyjgbh, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, stationinfdata.Zbzlgwbh, "Z1", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                    string resultCode = null, resultMsg = null;
+                    ffinterface.writeProjectFinish(WBJSZSTJ_18C58, ref resultCode, ref resultMsg);
+                }
+                else if (backdata.NetMode == "xd" && radioButtonNet.Checked)
+                {
+                    string resultCode = null, resultMsg = null;
+                    xdinterface.writezbzlDetailResult(new xd18C81(carTested.CLID.Split('_')[0], stationinfdata.Jyjgbh, stationinfdata.Jcxdh, "Z1", carTested.Jccs, vehicleprofile.zbzlstring, vehicleprofile.zbzlpd == "不合格" ? "2" : "1"), ref resultCode, ref resultMsg);
+                    xdinterface.writeProjectFinish(new projectFinish(carTested.CLID.Split('_')[0], stationinfdata.Jyjgbh, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, stationinfdata.Zbzlgwbh, "Z1", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")), ref resultCode, ref resultMsg);
+                    xdinterface.write18J12(new xd18J12(carTested.CLID.Split('_')[0], carTested.CLHP, carTested.Hpzl, carTested.VIN, "Z1", stationinfdata.Jcxdh, ""), ref resultCode, ref resultMsg);
+                }
+            }
+            catch (Exception ex)
+            {
+                INIIO.saveLogInf("检测过程发生异常:" + ex.Message);
+            }
             buttontext(shapeButtonStart, "开始");
             isTesting = false;
         }

@@ -11,9 +11,6 @@ using System.IO.Ports;
 using System.Runtime.InteropServices;
 using ini;
 
-using vehicleContour_DAL;
-using vehicleContour_Model;
-using VCM100;
 
 using Dynamometer;
 using LedControl;
@@ -21,7 +18,6 @@ using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
 using System.Runtime.Serialization.Formatters.Binary;
 using xinDunInter;
-using ancheInter;
 using calvoVik;
 namespace vehicleContour
 {

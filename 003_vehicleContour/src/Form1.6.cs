@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using LedControl;
 using xinDunInter;
 using calvoVik;
-using ancheInter;
 using ini;
 
 namespace vehicleContour

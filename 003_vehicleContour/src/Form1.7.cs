@@ -4,74 +4,22 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
 using Emgu.CV;
-using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
 using Emgu.CV.UI;
 using Dynamometer;
 using configIni;
 using ini;
 using LedControl;
-using DAL;
-using DBHelper;
-using reportForm;
-using reportFormSql;
 using SYS_MODEL;
-using bllUse;
 using System.Net.Sockets;
-using PrintScreenTest;
 using System.Net.NetworkInformation;
 using VCM100login;
-using rc;
 using System.Drawing.Imaging;
 
 namespace vehicleContour
 {
     public partial class Form1 : Form
     {
-        public static string stationid;
-        private string cllx;
-        
-        private TextBox textBoxDemarcateValue;
-        private ComboBox comboBoxDemarcateItems;
-
-        private RadioButton radioButtonNet;
-        private ListBox listBox1;
-        /// <summary>
-        /// This is true only while carTested holds a vehicle that passed validation. Load failures
-        /// reset it to false.
-        /// </summary>
-        public bool isCarWaitOnNet = false;
-
-        /// <summary>
-        /// This is the axle count parsed from zs. It is 1 when zs cannot be parsed.
-        /// </summary>
-        private int zhzs;
-
-        carWaitModel carTested;
-
-        bool isstartThRunning = false;
-        private GAB_protocol gab100 = null;//20140214
-      
-        /// <summary>
-        /// These are raw sensor readings at no load. Calibration subtracts them before scaling and
-        /// persists them next to each factor.
-        /// </summary>
-        public int leftzzzero;
-        public int rightzzzero;
-        public int frontzzzero;
-      
-        public static string netmode;
-        public static backgrounddata backdata;
-        public static stationInf stationinfdata;
-        
-        public static VCM100login.vcmLogin vcmlogin;
-    
-        public static calvoVik.ffInterface ffinterface;
-     
-
-        public static string startup;
-        public static CHANELdata chanelconfigdata;
-        public static forcexs forceconfigdata;
 
 
         private void buttonDemarcateOK_Click(object sender, EventArgs e)

@@ -6,7 +6,6 @@ namespace vehicleContour
     using Emgu.CV.Structure;
     using ini;
     using LedControl;
-    using SYS_DAL;
     using SYS_MODEL;
     using System;
     using System.Collections.Generic;

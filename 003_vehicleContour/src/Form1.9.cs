@@ -8,14 +8,10 @@ using Emgu.CV;
 using Emgu.CV.Structure;
 using System.Drawing.Printing;
 
-using CameraCalibration;
-using BinocularSizeMeasure;
 using SYS_MODEL;
-using INIIO;
 using System.IO;
 using System.Drawing.Imaging;
 using Microsoft.Reporting.WinForms;
-using Microsoft.ReportingServices;
 using Microsoft.Reporting;
 using System.Text.RegularExpressions;
 using System.Drawing;

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.Util;
 using Emgu.CV.UI;
 using System.Drawing.Imaging;
 using Microsoft.Reporting.WinForms;
@@ -1071,11 +1070,10 @@ namespace vehicleContour
         public Form1()
         {
             startup = Application.ExecutablePath;
-            // Application.ExecutablePath is a full path, so it always contains a backslash, and
-            // the cut keeps only the folder with no trailing separator; for example
-            // C:\station\app.exe gives C:\station. Without a backslash, LastIndexOf would return
-            // -1 and Substring would throw ArgumentOutOfRangeException.
-            int pathEnd = startup.LastIndexOf("\\");
+            // Application.ExecutablePath is a full path, so it always contains this system's
+            // separator, and the cut keeps only the folder with no trailing separator; for example
+            // C:\station\app.exe gives C:\station.
+            int pathEnd = startup.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             startup = startup.Substring(0, pathEnd);
             // Set before configDataIni is built, so the static INI path already points at the
             // program folder when that object is created.

@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Media;
 using System.Text.RegularExpressions;
-using SYS_DAL;
 using SYS_MODEL;
 using controller;
 using Emgu.CV;
@@ -81,6 +80,7 @@ namespace vehicleContour
         private int leftbeforeright = 0;
        
         private List<float> databufferLeft = new List<float>();
+        private List<float> databufferRight = new List<float>();
 
         private IContainer components = null;
         private Panel panel1;

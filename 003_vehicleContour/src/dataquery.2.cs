@@ -9,12 +9,9 @@ using Microsoft.Reporting.WinForms;
 using System.Text.RegularExpressions;
 
 using Emgu;
-using Emgu.Util;
 using Emgu.CV.UI;
 using Emgu.CV;
-using Emgu.CV.CvEnum;
 
-using INIIO;
 namespace vehicleContour
 {
     public partial class dataquery : System.Windows.Forms.Form

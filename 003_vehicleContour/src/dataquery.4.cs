@@ -7,15 +7,12 @@ using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using SYS_MODEL;
-using SYS_DAL;
 using configIni;
 using Emgu.CV.Structure;
 using Emgu.CV;
-using vehicledistence;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Runtime.Serialization.Formatters.Binary;
-using LedDisplay;
 using System.Media;
 
 namespace vehicleContour

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Security;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using SYS_DAL;
 using System.IO;
 using SYS_MODEL;
 using System.Data.SqlClient;

@@ -8,7 +8,6 @@ using Microsoft.Reporting.WinForms;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using Emgu.CV;
-using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
 using SYS_MODEL;
 

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using Emgu.CV;
-using Emgu.Util;
-using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
 
 namespace vehicleContour

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using SYS_MODEL;
 using System.IO;
 using Emgu.CV;
-using Emgu.Util;
 
 
 namespace vehicleContour

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
-using SYS_DAL;
 using SYS_MODEL;
 using System.IO;
 using System.Text.RegularExpressions;

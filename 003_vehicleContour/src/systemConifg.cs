@@ -44,7 +44,7 @@ namespace vehicleContour
 
         private void initPrinter()
         {
-            string[] localPrinters = LocalPrinter.GetLocalPrinters();
+            string[] localPrinters = LocalPrinter.GetLocalPrinters().ToArray();
             string[] array = localPrinters;
             for (int i = 0; i < array.Length; i++)
             {
@@ -282,7 +282,7 @@ namespace vehicleContour
                     string text = "SOFTWARE\\LWH25B\\Register.INI";
                     // On 64-bit Windows the key is looked up under Wow6432Node.
                     WindowsHelper.WindowsBits windowsBits = WindowsHelper.GetWindowsBits();
-                    if (windowsBits == WindowsHelper.WindowsBits._64)
+                    if (windowsBits == WindowsHelper.WindowsBits.OS64Bits)
                     {
                         text = "SOFTWARE\\Wow6432Node\\LWH25B\\Register.INI";
                     }

@@ -181,7 +181,7 @@ namespace calvoVik
         /// <param name="code">返回结果代码</param>
         /// <param name="message">返回结果消息</param>
         /// <returns></returns>
-        public DataTable GetVehicleInf(string hphm, string hpzl, string clsbdh, string jyjgbh, out string code, out string message)
+        public DataTable GetVehicleInf(string hphm, string hpzl, string clsbdh, string jyjgbh, ref string code, ref string message)
         {
             // Sends hphm, hpzl, clsbdh and jyjgbh in that order. code and message are always
             // assigned, by the parser or by its catch block.
@@ -222,7 +222,7 @@ namespace calvoVik
         /// <param name="model">检验过程基本信息</param>
         /// <param name="code">返回结果代码</param>
         /// <param name="message">返回结果消息</param>
-        public void writeProjectStart(ff18C55 model, out string code, out string message)
+        public void writeProjectStart(ff18C55 model, ref string code, ref string message)
         {
             // Reports the start of an inspection with interface id 18C55. Element order follows
             // the AppendChild sequence below, not the order the elements are created.
@@ -283,7 +283,7 @@ namespace calvoVik
             INIIO.saveXmlLogInf("JKID:18C55");
 
             // Write calls use ConvertXmlToString. The ACK parser throws if the reply lacks a code
-            // or message field, so failures reach the caller as exceptions, not as out values.
+            // or message field, so failures reach the caller as exceptions, not as code and message values.
             string strRet = System.Web.HttpUtility.UrlDecode(outlineservice.writeObjectOut(Xtlb, Jkxlh, "18C55", ConvertXmlToString(doc)));
             INIIO.saveXmlLogInf(strRet);
             ReadACKString(strRet, out code, out message);
@@ -296,7 +296,7 @@ namespace calvoVik
         /// <param name="model">检验结束基本信息 </param>
         /// <param name="code">返回结果代码</param>
         /// <param name="message">返回结果消息</param>
-        public void writeProjectFinish(ff18C58 model, out string code, out string message)
+        public void writeProjectFinish(ff18C58 model, ref string code, ref string message)
         {
             // Reports the end of an inspection with interface id 18C58. Its fields match the start
             // message, with jssj in place of kssj.
@@ -412,7 +412,7 @@ namespace calvoVik
         /// <param name="model">指标检验抓拍图片信息</param>
         /// <param name="code">返回结果代码</param>
         /// <param name="message">返回结果消息</param>
-        public void writeZbzlCapturePicture(ff18C63 model, out string code, out string message)
+        public void writeZbzlCapturePicture(ff18C63 model, ref string code, ref string message)
         {
             // Uploads a captured photo record with interface id 18C63. zp is passed through as
             // given, so the caller must supply the already encoded image text.
