@@ -292,7 +292,7 @@ namespace vehicleContour
             WindowsHelper.WindowsBits b = WindowsHelper.GetWindowsBits();
             // A 32-bit process on 64-bit Windows sees HKLM\SOFTWARE redirected, so the Wow6432Node
             // paths are used to reach the same keys.
-            if (b == WindowsHelper.WindowsBits.OS64Bits)
+            if (b == WindowsHelper.WindowsBits.OS64Bits && !Environment.Is64BitProcess)
             {
                 key = @"SOFTWARE\Wow6432Node\LWH25B\Register.INI";
                 key3 = @"SOFTWARE\Wow6432Node\LWH25B";

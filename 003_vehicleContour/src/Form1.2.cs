@@ -792,7 +792,7 @@ namespace vehicleContour
         {
             StringBuilder tmpsql = new StringBuilder();
             tmpsql.Length = 2048;
-            INIIO.GetPrivateProfileString("sqldata", "IP", "", tmpsql, 2048, startup + "\\appConfig.ini");
+            INIIO.GetPrivateProfileString("sqldata", "serverIP", "", tmpsql, 2048, startup + "\\appConfig.ini");
             string sqlip = tmpsql.ToString().Trim();
             // The server must answer a ping before any database call. Otherwise isSqlServerReady
             // is false and stationid is left as it was.

@@ -280,9 +280,9 @@ namespace vehicleContour
                 {
                     MessageBox.Show("注册成功！重启软件后生效！", "信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     string text = "SOFTWARE\\LWH25B\\Register.INI";
-                    // On 64-bit Windows the key is looked up under Wow6432Node.
+                    // A 32-bit process on 64-bit Windows looks the key up under Wow6432Node.
                     WindowsHelper.WindowsBits windowsBits = WindowsHelper.GetWindowsBits();
-                    if (windowsBits == WindowsHelper.WindowsBits.OS64Bits)
+                    if (windowsBits == WindowsHelper.WindowsBits.OS64Bits && !Environment.Is64BitProcess)
                     {
                         text = "SOFTWARE\\Wow6432Node\\LWH25B\\Register.INI";
                     }
