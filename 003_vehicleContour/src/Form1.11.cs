@@ -172,10 +172,10 @@ namespace vehicleContour
                 {
                     if (backdata.GcTestStyle == 0)  //挂车部分没有测试位置 1
                     {
-                        // Takes the text after the first '(' in clhp and drops its last two
-                        // characters. This throws if clhp has no '(' or the remainder is shorter
+                        // Takes the text after the first '(' in the plate and drops its last two
+                        // characters. This throws if the plate has no '(' or the remainder is shorter
                         // than two.
-                        string hphms = clhp.Split('(')[1];
+                        string hphms = carTested.CLHP.Split('(')[1];
                         hphms = hphms.Remove(hphms.Length - 2);
                         qycRecord = vcmlogin.getCarInfatDetectList(hphms);
                         int zczbzl = 0;

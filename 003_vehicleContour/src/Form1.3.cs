@@ -237,6 +237,7 @@ namespace vehicleContour
                                     Thread.Sleep(500);
                                     leftzzzero = forceconfigdata.Leftzzzero;
                                     rightzzzero = forceconfigdata.Rightzzzero;
+                                    frontzzzero = forceconfigdata.Frontzzzero;
                                     isReadingFpgaData = true;
                                 }
                             }
@@ -583,7 +584,7 @@ namespace vehicleContour
                 listBox1.Enabled = false;
                 panelCarinf.Enabled = true;
             }
-            else if (backdata.Carinfo == "TCP/IP")
+            else if (backdata.Carinfo == "socket")
             {
                 listBox1.Enabled = false;
                 panelCarinf.Enabled = false;

@@ -468,7 +468,7 @@ namespace vehicleContour
                 Msg(labelRzz, this.panelRzz, rightzz.ToString(), Color.Lime);
                 Msg(labelFzz, this.panelFzz, frontzz.ToString(), Color.Lime);
             }
-            if (backdata.boardVersion == 1)
+            if (backdata.boardVersion == 1 && isReadingFpgaData)
             {
                 int keycode = gab100.keynumber;
                 if (keycode > 0)
@@ -476,7 +476,7 @@ namespace vehicleContour
                 else
                     Msg(labelKey, this.panelKey, keycode.ToString(), Color.Lime);
             }
-            else if (backdata.boardVersion == 2)
+            else if (backdata.boardVersion == 2 && isReadingZBZL)
             {
 
                 int keycode = gab3.keynumber;
@@ -718,7 +718,8 @@ namespace vehicleContour
                 }
                 Thread.Sleep(10);
             }
-            if (tempin.Count() > 40)
+            bool calculated = tempin.Count() > 40;
+            if (calculated)
                 caculate(tempin, tempout, templeft, tempright);
             arrive = false;
             tempin.Clear();
@@ -734,7 +735,7 @@ namespace vehicleContour
             a2 = 0;
             isZzTestFinished = true;
             INIIO.saveZbzlInf(vehicleprofile.zbzl.ToString());
-            isResultEffective = true;
+            isResultEffective = calculated;
             INIIO.saveLogInf("整备质量:" + vehicleprofile.zbzl.ToString() + "kg");
             Msg(labelZBZL, this.panelZBZL, "整备质量:" + vehicleprofile.zbzl.ToString(), Color.Yellow);
             buttontext(shapeButtonStart, "开始");
@@ -817,7 +818,7 @@ namespace vehicleContour
                         testStart = true;
                         if(inaxlenumber>intarget)
                         {
-                            ledcontrol.led_display("　　停车称重　　", 0, 0, 32, 32, 0, 0x00, 0x00, 0x00, 1, 4, 10);
+                            if (ledcontrol != null) ledcontrol.led_display("　　停车称重　　", 0, 0, 32, 32, 0, 0x00, 0x00, 0x00, 1, 4, 10);
                             Thread.Sleep(400);
                             int i = 0;
                             while (i<zbzlconfigdata.StatbleTime)
@@ -828,7 +829,7 @@ namespace vehicleContour
                                     i = 0;
                                 testweight = leftzz + rightzz;    
                                 string msg = "轴重:" + addLength(testweight.ToString(), 7);
-                                ledcontrol.led_display(msg + " ", 0, 32, 32, 32, 0, 0x00, 0x00, 0x00, 1, 4, 10);
+                                if (ledcontrol != null) ledcontrol.led_display(msg + " ", 0, 32, 32, 32, 0, 0x00, 0x00, 0x00, 1, 4, 10);
                                 tempin.Add(inovertedaxlenum);
                                 tempout.Add(invertedaxlenum);
                                 inaxlenumberres.Add(inaxlenumber);
@@ -837,7 +838,7 @@ namespace vehicleContour
                                 tempright.Add(rightzz);
                                 Thread.Sleep(100);
                             }
-                            ledcontrol.led_display("　　继续前行　　", 0, 0, 32, 32, 0, 0x00, 0x00, 0x00, 1, 4, 10);
+                            if (ledcontrol != null) ledcontrol.led_display("　　继续前行　　", 0, 0, 32, 32, 0, 0x00, 0x00, 0x00, 1, 4, 10);
                             intarget = inovertedaxlenum;
                             finalzbzlweight += testweight;
                         }
@@ -947,6 +948,7 @@ namespace vehicleContour
                 isStartTest = true;
                 button5_Click_1(null, EventArgs.Empty);
                 isStartTest = false;
+                vehicleprofile.zbzlprocess = "";
 
                 int n = 0;
                 vehicleprofile.zbzlstring = vehicleprofile.zbzl.ToString();

@@ -268,7 +268,7 @@ namespace vehicleContour
                             rightzzzero = gab100.CHADBUF[chanelconfigdata.RIGHTZZ - 1];
                             INIIO.WritePrivateProfileString("扭力系数", "右轴重零点", rightzzzero.ToString(), startup + "\\appConfig.ini");
                             frontzzzero = gab100.CHADBUF[chanelconfigdata.FrontZz - 1];
-                            INIIO.WritePrivateProfileString("扭力系数", "前轴重零点", frontzzzero.ToString(), startup + "\\appConfig.ini");
+                            INIIO.WritePrivateProfileString("扭力系数", "前轮重零点", frontzzzero.ToString(), startup + "\\appConfig.ini");
 
                             //清除键盘信息
                             gab_mcu.Set_ClearKey();
@@ -479,7 +479,7 @@ namespace vehicleContour
                             rightzzzero = gab100.CHADBUF[chanelconfigdata.RIGHTZZ - 1];
                             INIIO.WritePrivateProfileString("扭力系数", "右轴重零点", rightzzzero.ToString(), startup + "\\appConfig.ini");
                             frontzzzero = gab100.CHADBUF[chanelconfigdata.FrontZz - 1];
-                            INIIO.WritePrivateProfileString("扭力系数", "前轴重零点", frontzzzero.ToString(), startup + "\\appConfig.ini");
+                            INIIO.WritePrivateProfileString("扭力系数", "前轮重零点", frontzzzero.ToString(), startup + "\\appConfig.ini");
 
                             //清除键盘信息
                             gab100.Set_ClearKey();

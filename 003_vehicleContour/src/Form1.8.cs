@@ -80,7 +80,7 @@ namespace vehicleContour
                         // Plate text must contain '(' and at least two characters after it, or
                         // Split/Remove throw. The last two characters are dropped before the
                         // lookup.
-                        string full = clhp.Split(new char[] { '(' })[1]; full = full.Remove(full.Length - 2);
+                        string full = carTested.CLHP.Split(new char[] { '(' })[1]; full = full.Remove(full.Length - 2);
                         qycRecord = vcmlogin.getCarInfatDetectList(full);
                         int tempzbzl = 0;
                         // A non-numeric ZCZBZL is skipped rather than failing.
