@@ -53,6 +53,16 @@ namespace StationTests
         }
 
         [Fact]
+        public void AnArgumentStartsNetworkModeLoggedInAsNetuser()
+        {
+            using (Station station = new Station("network"))
+            {
+                Assert.True(station.WaitFor(() => station.Get<Panel>("panelTest").Visible));
+                Assert.False(station.Get<Panel>("panelLogin").Visible);
+            }
+        }
+
+        [Fact]
         public void WrongPasswordIsRefused()
         {
             AddOperator("测试员", "pw1");
