@@ -654,6 +654,7 @@ namespace vehicleContour
             this.panelTest.Location = new System.Drawing.Point(120, 60);
             this.panelTest.Name = "panelTest";
             this.panelTest.Size = new System.Drawing.Size(904, 668);
+            this.panelTest.AutoScroll = true;
             this.panelTest.Visible = false;
             // 
             // panelZBZL

@@ -62,10 +62,12 @@ namespace Dynamometer
             return true;
         }
 
-        // Like bytes written to a serial line with nothing on it, a command is lost once the
-        // feeder has gone.
+        // Like bytes written to a serial line with nothing on it, a command is lost when the port
+        // never opened or the feeder has gone.
         public void Send(params object[] parts)
         {
+            if (writer == null)
+                return;
             string[] text = new string[parts.Length];
             for (int i = 0; i < parts.Length; i++)
                 text[i] = Convert.ToString(parts[i], CultureInfo.InvariantCulture);
