@@ -56,7 +56,7 @@ namespace vehicleContour
             this.comboBoxPrinter.Text = Form1.printerinfdata.PrinterName;
             // Only the exact value "Y" turns auto-print on.
             this.checkBoxIsAutoPrint.Checked = (Form1.printerinfdata.IsAutoPrint == "Y");
-            Image image = Image.FromFile(this.checkBoxIsAutoPrint.Checked ? (Form1.startup + "\\png\\auto.png") : (Form1.startup + "\\png\\noAuto.png"));
+            Image image = Image.FromFile(this.checkBoxIsAutoPrint.Checked ? (Form1.startup + "/png/auto.png") : (Form1.startup + "/png/noAuto.png"));
         }
         private void init_cllxpanel()
         {
@@ -191,7 +191,7 @@ namespace vehicleContour
             Form1.printerinfdata.PrinterName = this.comboBoxPrinter.Text;
             // Auto-print is stored as "Y" or "N", matching the check in initPrinter.
             Form1.printerinfdata.IsAutoPrint = (this.checkBoxIsAutoPrint.Checked ? "Y" : "N");
-            Image image = Image.FromFile(this.checkBoxIsAutoPrint.Checked ? (Form1.startup + "\\png\\auto.png") : (Form1.startup + "\\png\\noAuto.png"));
+            Image image = Image.FromFile(this.checkBoxIsAutoPrint.Checked ? (Form1.startup + "/png/auto.png") : (Form1.startup + "/png/noAuto.png"));
             // Both settings go to appConfig.ini under the application start-up folder.
             INIIO.WritePrivateProfileString("打印设备", "printerName", Form1.printerinfdata.PrinterName, Form1.startup + "\\appConfig.ini");
             INIIO.WritePrivateProfileString("打印设备", "isAutoPrint", Form1.printerinfdata.IsAutoPrint, Form1.startup + "\\appConfig.ini");
@@ -539,9 +539,8 @@ namespace vehicleContour
             this.init_staff();
             // This flag marks the staff list as changed for other parts of the program.
             Form1.staffChanged = true;
-            // The path is relative to the current working directory, unlike appConfig.ini, which
-            // is built from Form1.startup.
-            INIIO.WritePrivateProfileString("员工体重", "员工", text, ".\\员工.ini");
+            // Written beside the program, where Form1.init_staff reads it.
+            INIIO.WritePrivateProfileString("员工体重", "员工", text, Form1.startup + "\\员工.ini");
         }
         private void button16_Click(object sender, EventArgs e)
         {
