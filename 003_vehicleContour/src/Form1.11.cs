@@ -50,7 +50,9 @@ namespace vehicleContour
             if (m_streams == null || m_streams.Count == 0)
                 return;
             PrintDocument pd = new PrintDocument();
-            pd.PrinterSettings.PrinterName = printerinfdata.PrinterName;
+            // Mono throws on a printer name CUPS does not know, after taking the name (Windows just
+            // leaves IsValid false), so the IsValid test below still decides.
+            try { pd.PrinterSettings.PrinterName = printerinfdata.PrinterName; } catch (NullReferenceException) { }
 
             if (!pd.PrinterSettings.IsValid)
             {
@@ -74,7 +76,9 @@ namespace vehicleContour
                 return;
             PrintDocument pd = new PrintDocument();
 
-            pd.PrinterSettings.PrinterName = printerinfdata.PrinterName;
+            // Mono throws on a printer name CUPS does not know, after taking the name (Windows just
+            // leaves IsValid false), so the IsValid test below still decides.
+            try { pd.PrinterSettings.PrinterName = printerinfdata.PrinterName; } catch (NullReferenceException) { }
             if (!pd.PrinterSettings.IsValid)
             {
                 MessageBox.Show("Can't find printer");

@@ -39,23 +39,20 @@ namespace vehicleContour
                     // its layout from the test kind in YL1 and two judge-config switches.
                     if (backdata.ReportStyle == 0)//溯源标准报告
                     {
-                        // The record, type and image lookups all run before the CLID check below.
-                        // So even a record with CLID "-2" must carry a CLLX with an underscore, or
-                        // the Split on the next line throws before the error box can show.
+                        // A CLID of "-2" ends the call with an error box, and nothing is rendered
+                        // or printed.
                         recordModel rm = vcmlogin.getCarInfatDetectListByLSH(lsh);
+                        if (rm.CLID == "-2")
+                        {
+                            MessageBox.Show("打印报告失败", "系统错误!");
+                            return;
+                        }
                         // The type name is the text between the first and second underscore of
                         // CLLX: "A_B" gives "B", and "A_B_C" also gives "B". A CLLX with no
                         // underscore throws IndexOutOfRangeException here.
                         String cllxname = rm.CLLX.Split('_')[1];
                         cllxModel cm = vcmlogin.getCllxContentByName(cllxname);
                         IMAGEModel im = vcmlogin.getImageDirByLSH(lsh);
-                        // A CLID of "-2" ends the call with an error box, and nothing is rendered
-                        // or printed. The three lookups above have already run by this point.
-                        if (rm.CLID == "-2")
-                        {
-                            MessageBox.Show("打印报告失败", "系统错误!");
-                            return;
-                        }
 
                         // A new LocalReport per call, so the path and parameters of an earlier
                         // record never carry over into this one.
@@ -194,7 +191,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightXz", rm.LWH ? heightxz[0] : "/"),//高度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightPd", rm.HEIGHTPD =="" ? "/" : rm.HEIGHTPD),//车辆高度判定  
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength",rm.HXLENGTH =="" ?  "/": rm.HXLENGTH),//货箱长度   
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTH =="" ? rm.HXLENGTHBZ : "/"),//货箱长度标准
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTHBZ==""?"/":rm.HXLENGTHBZ),//货箱长度标准
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz",rm.LWH && cm.HXLENGTH == "Y" ? heightxz[0] : "/"),//货箱长度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd",rm.LWH && cm.HXLENGTH == "Y" ? rm.HXLENGTHPD : "/"),//货箱长度判定
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidth",rm.HXWIDTH=="" ? "/" : rm.HXWIDTH),//货箱宽度
@@ -215,7 +212,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc",rm.HEIGHTWC.Contains("(") ? rm.HEIGHTWC: "/"),//车辆高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", cm.HXLENGTH == "Y" && rm.HXLENGTHWC !=null ? rm.HXLENGTHWC : "/"),//货箱长度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXHEIGHT == "Y" && rm.HXHEIGHTWC !=null ? rm.HXHEIGHTWC : "/"),//货箱高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd",rm.PDJG=="合格" ?"通过" :"未通过"),//综合判定结果
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",rm.YL4.Split(';')[0].Split('/')[0]==""?"/" : rm.YL4.Split(';')[0].Split('/')[0]),
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ2",rm.YL4.Split(';')[0].Split('/')[1]==""?"/" : rm.YL4.Split(';')[0].Split('/')[1]),
@@ -294,17 +291,16 @@ namespace vehicleContour
                     }
                     else if (backdata.ReportStyle == 1)//契合报告
                     {
-                        // Style 1 repeats style 0's fetch and CLID check, so the same underscore
-                        // rule for CLLX applies before the check.
+                        // Style 1 repeats style 0's fetch and CLID check.
                         recordModel rm = vcmlogin.getCarInfatDetectListByLSH(lsh);
-                        String cllxname = rm.CLLX.Split('_')[1];
-                        cllxModel cm = vcmlogin.getCllxContentByName(cllxname);
-                        IMAGEModel im = vcmlogin.getImageDirByLSH(lsh);
                         if (rm.CLID == "-2")
                         { 
                             MessageBox.Show("打印报告失败", "系统错误!"); 
                             return;
                         }
+                        String cllxname = rm.CLLX.Split('_')[1];
+                        cllxModel cm = vcmlogin.getCllxContentByName(cllxname);
+                        IMAGEModel im = vcmlogin.getImageDirByLSH(lsh);
 
                         // A new LocalReport per call, as in style 0.
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
@@ -449,7 +445,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightXz", rm.LWH ? heightxz[0] : "/"),//高度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightPd", rm.HEIGHTPD =="" ? "/" : rm.HEIGHTPD),//车辆高度判定  
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength",rm.HXLENGTH =="" ?  "/": rm.HXLENGTH),//货箱长度   
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTH =="" ? rm.HXLENGTHBZ : "/"),//货箱长度标准
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTHBZ==""?"/":rm.HXLENGTHBZ),//货箱长度标准
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz",rm.LWH && cm.HXLENGTH == "Y" ? heightxz[0] : "/"),//货箱长度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd",rm.LWH && cm.HXLENGTH == "Y" ? rm.HXLENGTHPD : "/"),//货箱长度判定
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidth",rm.HXWIDTH=="" ? "/" : rm.HXWIDTH),//货箱宽度
@@ -472,7 +468,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc",rm.HEIGHTWC.Contains("(") ? rm.HEIGHTWC.Split('(')[0]: "/"),//车辆高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", cm.HXLENGTH == "Y" && rm.HXLENGTHWC !=null ? rm.HXLENGTHWC : "/"),//货箱长度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXHEIGHT == "Y" && rm.HXHEIGHTWC !=null ? rm.HXHEIGHTWC : "/"),//货箱高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd",rm.PDJG=="合格" ?"通过" :"未通过"),//综合判定结果
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",rm.YL4.Split(';')[0].Split('/')[0]==""?"/" : rm.YL4.Split(';')[0].Split('/')[0]),
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ2",rm.YL4.Split(';')[0].Split('/')[1]==""?"/" : rm.YL4.Split(';')[0].Split('/')[1]),
@@ -559,7 +555,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightXz", rm.LWH ? heightxz[0] : "/"),//高度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightPd", rm.HEIGHTPD =="" ? "/" : rm.HEIGHTPD),//车辆高度判定  
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength",rm.HXLENGTH =="" ?  "/": rm.HXLENGTH),//货箱长度   
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTH =="" ? rm.HXLENGTHBZ : "/"),//货箱长度标准
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTHBZ==""?"/":rm.HXLENGTHBZ),//货箱长度标准
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz",rm.LWH && cm.HXLENGTH == "Y" ? heightxz[0] : "/"),//货箱长度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd",rm.LWH && cm.HXLENGTH == "Y" ? rm.HXLENGTHPD : "/"),//货箱长度判定
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidth",rm.HXWIDTH=="" ? "/" : rm.HXWIDTH),//货箱宽度
@@ -582,7 +578,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc",rm.HEIGHTWC.Contains("(") ? rm.HEIGHTWC.Split('(')[0]: "/"),//车辆高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", cm.HXLENGTH == "Y" && rm.HXLENGTHWC !=null ? rm.HXLENGTHWC : "/"),//货箱长度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXHEIGHT == "Y" && rm.HXHEIGHTWC !=null ? rm.HXHEIGHTWC : "/"),//货箱高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd",rm.PDJG=="合格" ?"通过" :"未通过"),//综合判定结果
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",rm.YL4.Split(';')[0].Split('/')[0]==""?"/" : rm.YL4.Split(';')[0].Split('/')[0]),
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ2",rm.YL4.Split(';')[0].Split('/')[1]==""?"/" : rm.YL4.Split(';')[0].Split('/')[1]),
@@ -660,14 +656,14 @@ namespace vehicleContour
                         // Style 4 uses the OutPutMatch rewrite like style 1, then adds units to
                         // the limit texts and shortens the printed serial number.
                         recordModel rm = vcmlogin.getCarInfatDetectListByLSH(lsh);
-                        String cllxname = rm.CLLX.Split('_')[1];
-                        cllxModel cm = vcmlogin.getCllxContentByName(cllxname);
-                        IMAGEModel im = vcmlogin.getImageDirByLSH(lsh);
                         if (rm.CLID == "-2")
                         {
                             MessageBox.Show("打印报告失败", "系统错误!");
                             return;
                         }
+                        String cllxname = rm.CLLX.Split('_')[1];
+                        cllxModel cm = vcmlogin.getCllxContentByName(cllxname);
+                        IMAGEModel im = vcmlogin.getImageDirByLSH(lsh);
 
                         // A new LocalReport per call, as in the other styles.
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
@@ -797,7 +793,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightXz", rm.LWH ? heightxz[0] : "/"),//高度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightPd", rm.HEIGHTPD =="" ? "/" : rm.HEIGHTPD),//车辆高度判定  
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength",rm.HXLENGTH =="" ?  "/": rm.HXLENGTH),//货箱长度   
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTH =="" ? rm.HXLENGTHBZ : "/"),//货箱长度标准
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTHBZ==""?"/":rm.HXLENGTHBZ),//货箱长度标准
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz",rm.LWH && cm.HXLENGTH == "Y" ? heightxz[0] : "/"),//货箱长度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd",rm.LWH && cm.HXLENGTH == "Y" ? rm.HXLENGTHPD : "/"),//货箱长度判定
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidth",rm.HXWIDTH=="" ? "/" : rm.HXWIDTH),//货箱宽度
@@ -820,7 +816,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc",rm.HEIGHTWC.Contains("(") ? rm.HEIGHTWC.Split('(')[0]: "/"),//车辆高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", cm.HXLENGTH == "Y" && rm.HXLENGTHWC !=null ? rm.HXLENGTHWC : "/"),//货箱长度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXHEIGHT == "Y" && rm.HXHEIGHTWC !=null ? rm.HXHEIGHTWC : "/"),//货箱高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd",rm.PDJG=="合格" ?"通过" :"未通过"),//综合判定结果
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",rm.YL4.Split(';')[0].Split('/')[0]==""?"/" : rm.YL4.Split(';')[0].Split('/')[0]),
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ2",rm.YL4.Split(';')[0].Split('/')[1]==""?"/" : rm.YL4.Split(';')[0].Split('/')[1]),
@@ -904,7 +900,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightXz", rm.LWH ? heightxz[0] : "/"),//高度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightPd", rm.HEIGHTPD =="" ? "/" : rm.HEIGHTPD),//车辆高度判定  
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength",rm.HXLENGTH =="" ?  "/": rm.HXLENGTH),//货箱长度   
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTH =="" ? rm.HXLENGTHBZ : "/"),//货箱长度标准
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTHBZ==""?"/":rm.HXLENGTHBZ),//货箱长度标准
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz",rm.LWH && cm.HXLENGTH == "Y" ? heightxz[0] : "/"),//货箱长度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd",rm.LWH && cm.HXLENGTH == "Y" ? rm.HXLENGTHPD : "/"),//货箱长度判定
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidth",rm.HXWIDTH=="" ? "/" : rm.HXWIDTH),//货箱宽度
@@ -927,7 +923,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc",rm.HEIGHTWC.Contains("(") ? rm.HEIGHTWC.Split('(')[0]: "/"),//车辆高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", cm.HXLENGTH == "Y" && rm.HXLENGTHWC !=null ? rm.HXLENGTHWC : "/"),//货箱长度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXHEIGHT == "Y" && rm.HXHEIGHTWC !=null ? rm.HXHEIGHTWC : "/"),//货箱高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd",rm.PDJG=="合格" ?"通过" :"未通过"),//综合判定结果
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",rm.YL4.Split(';')[0].Split('/')[0]==""?"/" : rm.YL4.Split(';')[0].Split('/')[0]),
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ2",rm.YL4.Split(';')[0].Split('/')[1]==""?"/" : rm.YL4.Split(';')[0].Split('/')[1]),
@@ -1000,14 +996,14 @@ namespace vehicleContour
                         // Style 2 skips the OutPutMatch rewrite. Its limit texts are the raw YL5
                         // parts, and it uses one parameter set whatever the axle part count.
                         recordModel rm = vcmlogin.getCarInfatDetectListByLSH(lsh);
-                        String cllxname = rm.CLLX.Split('_')[1];
-                        cllxModel cm = vcmlogin.getCllxContentByName(cllxname);
-                        IMAGEModel im = vcmlogin.getImageDirByLSH(lsh);
                         if (rm.CLID == "-2")
                         {
                             MessageBox.Show("打印报告失败", "系统错误!");
                             return;
                         }
+                        String cllxname = rm.CLLX.Split('_')[1];
+                        cllxModel cm = vcmlogin.getCllxContentByName(cllxname);
+                        IMAGEModel im = vcmlogin.getImageDirByLSH(lsh);
 
                         // A new LocalReport per call.
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
@@ -1124,7 +1120,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightXz", rm.LWH ? heightxz[0] : "/"),//高度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightPd", rm.HEIGHTPD =="" ? "/" : rm.HEIGHTPD),//车辆高度判定  
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength",rm.HXLENGTH =="" ?  "/": rm.HXLENGTH),//货箱长度   
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTH =="" ? rm.HXLENGTHBZ : "/"),//货箱长度标准
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTHBZ==""?"/":rm.HXLENGTHBZ),//货箱长度标准
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz",rm.LWH && cm.HXLENGTH == "Y" ? heightxz[0] : "/"),//货箱长度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd",rm.LWH && cm.HXLENGTH == "Y" ? rm.HXLENGTHPD : "/"),//货箱长度判定
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidth",rm.HXWIDTH=="" ? "/" : rm.HXWIDTH),//货箱宽度
@@ -1145,7 +1141,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc",cm.HEIGHT =="Y" && rm.HEIGHTWC !=null ? rm.HEIGHTWC.Split('(')[0]: "/"),//车辆高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", cm.HXLENGTH == "Y" && rm.HXLENGTHWC !=null ? rm.HXLENGTHWC : "/"),//货箱长度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXHEIGHT == "Y" && rm.HXHEIGHTWC !=null ? rm.HXHEIGHTWC : "/"),//货箱高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd",rm.PDJG=="合格" ?"通过" :"未通过"),//综合判定结果
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",rm.YL4.Split(';')[0].Split('/')[0]==""?"/" : rm.YL4.Split(';')[0].Split('/')[0]),
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ2",rm.YL4.Split(';')[0].Split('/')[1]==""?"/" : rm.YL4.Split(';')[0].Split('/')[1]),
@@ -1215,11 +1211,11 @@ namespace vehicleContour
                         // Style 3 uses raw YL5 like style 2, and also prints a count derived from
                         // YL4 segment 0 as parameterZs.
                         recordModel rm = vcmlogin.getCarInfatDetectListByLSH(lsh);
+                        if (rm.CLID == "-2")
+                        { MessageBox.Show("打印报告失败", "系统错误!"); return; }
                         String cllxname = rm.CLLX.Split('_')[1];
                         cllxModel cm = vcmlogin.getCllxContentByName(cllxname);
                         IMAGEModel im = vcmlogin.getImageDirByLSH(lsh);
-                        if (rm.CLID == "-2")
-                        { MessageBox.Show("打印报告失败", "系统错误!"); return; }
 
                         // A new LocalReport per call.
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
@@ -1352,7 +1348,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightXz", rm.LWH ? heightxz[0] : "/"),//高度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightPd", rm.HEIGHTPD =="" ? "/" : rm.HEIGHTPD),//车辆高度判定  
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength",rm.HXLENGTH =="" ?  "/": rm.HXLENGTH),//货箱长度   
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTH =="" ? rm.HXLENGTHBZ : "/"),//货箱长度标准
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTHBZ==""?"/":rm.HXLENGTHBZ),//货箱长度标准
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz",rm.LWH && cm.HXLENGTH == "Y" ? heightxz[0] : "/"),//货箱长度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd",rm.LWH && cm.HXLENGTH == "Y" ? rm.HXLENGTHPD : "/"),//货箱长度判定
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidth",rm.HXWIDTH=="" ? "/" : rm.HXWIDTH),//货箱宽度
@@ -1375,7 +1371,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc",rm.HEIGHTWC.Contains("(") ? rm.HEIGHTWC.Split('(')[0]: "/"),//车辆高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", cm.HXLENGTH == "Y" && rm.HXLENGTHWC !=null ? rm.HXLENGTHWC : "/"),//货箱长度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXHEIGHT == "Y" && rm.HXHEIGHTWC !=null ? rm.HXHEIGHTWC : "/"),//货箱高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd",rm.PDJG=="合格" ?"通过" :"未通过"),//综合判定结果
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZs",rm.YL4.Split(';')[0].Split('/')[0] ==""?"/" : count.ToString()),
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",rm.YL4.Split(';')[0].Split('/')[0]==""?"/" : rm.YL4.Split(';')[0].Split('/')[0]),
@@ -1458,7 +1454,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightXz", rm.LWH ? heightxz[0] : "/"),//高度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightPd", rm.HEIGHTPD =="" ? "/" : rm.HEIGHTPD),//车辆高度判定  
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength",rm.HXLENGTH =="" ?  "/": rm.HXLENGTH),//货箱长度   
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTH =="" ? rm.HXLENGTHBZ : "/"),//货箱长度标准
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz",rm.HXLENGTHBZ==""?"/":rm.HXLENGTHBZ),//货箱长度标准
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz",rm.LWH && cm.HXLENGTH == "Y" ? heightxz[0] : "/"),//货箱长度限值
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd",rm.LWH && cm.HXLENGTH == "Y" ? rm.HXLENGTHPD : "/"),//货箱长度判定
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidth",rm.HXWIDTH=="" ? "/" : rm.HXWIDTH),//货箱宽度
@@ -1481,7 +1477,7 @@ namespace vehicleContour
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc",rm.HEIGHTWC.Contains("(") ? rm.HEIGHTWC.Split('(')[0]: "/"),//车辆高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", cm.HXLENGTH == "Y" && rm.HXLENGTHWC !=null ? rm.HXLENGTHWC : "/"),//货箱长度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
-                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXWIDTH == "Y" && rm.HXWIDTHWC !=null ? rm.HXWIDTHWC : "/"),//货箱宽度误差
+                              new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",cm.HXHEIGHT == "Y" && rm.HXHEIGHTWC !=null ? rm.HXHEIGHTWC : "/"),//货箱高度误差
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd",rm.PDJG=="合格" ?"通过" :"未通过"),//综合判定结果
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZs",rm.YL4.Split(';')[0].Split('/')[0] ==""?"/" : count.ToString()),
                               new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",rm.YL4.Split(';')[0].Split('/')[0]==""?"/" : rm.YL4.Split(';')[0].Split('/')[0]),
@@ -1554,17 +1550,17 @@ namespace vehicleContour
                         // Style 5 prints identity, curb weight, photos and the axle spacing list
                         // only. It still loads the vehicle type, so CLLX needs its underscore.
                         recordModel rm = vcmlogin.getCarInfatDetectListByLSH(lsh);
+                        if (rm.CLID == "-2")
+                        {
+                            MessageBox.Show("打印报告失败", "系统错误!");
+                            return;
+                        }
                         String cllxname = rm.CLLX.Split('_')[1];
                         cllxModel cm = vcmlogin.getCllxContentByName(cllxname);
                         // Photo paths are looked up by the record's own LSH rather than the lsh
                         // argument.
                         IMAGEModel im = vcmlogin.getImageDirByLSH(rm.LSH);
 
-                        if (rm.CLID == "-2")
-                        {
-                            MessageBox.Show("打印报告失败", "系统错误!");
-                            return;
-                        }
 
                         // A new LocalReport per call.
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();

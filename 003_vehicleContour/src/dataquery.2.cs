@@ -36,11 +36,6 @@ namespace vehicleContour
                 if (Form1.backdata.ReportStyle == 0)
                 {
                     SYS_MODEL.recordModel model = Form1.vcmlogin.getCarInfatDetectListByCLID(selectID[0]);
-                    // The type lookup key is the text after the first '_' in CLLX: "a_b" and
-                    // "a_b_c" both give "b". A CLLX without '_' throws here. This runs before the
-                    // CLID check, so even a failed load must return a CLLX containing '_'.
-                    string cllxname = model.CLLX.Split('_')[1];
-                    SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                     // Photo paths are looked up by the record's LSH. im and both of its path
                     // fields must be non-null, because they are compared with "" and trimmed
                     // below.
@@ -53,6 +48,10 @@ namespace vehicleContour
                     }
                     else
                     {
+                        // The type lookup key is the text after the first '_' in CLLX: "a_b" and
+                        // "a_b_c" both give "b". A CLLX without '_' throws here.
+                        string cllxname = model.CLLX.Split('_')[1];
+                        SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                         // A fresh LocalReport per click means no report path or parameter value
                         // from an earlier print carries over.
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
@@ -240,7 +239,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightXz",model.LWH?flag[0]:"/"),
                            new ReportParameter("parameterHeightPd",model.HEIGHTPD==""?"/":model.HEIGHTPD),
                            new ReportParameter("parameterHxLength",model.HXLENGTH==""?"/":model.HXLENGTH ),
-                           new ReportParameter("parameterHxLengthBz",model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                           new ReportParameter("parameterHxLengthBz",model.HXLENGTHBZ==""?"/":model.HXLENGTHBZ),
                            new ReportParameter("parameterHxLengthXz",model.LWH&&cllxModel.HXLENGTH=="Y" ? flag[0] : "/"),
                            new ReportParameter("parameterHxLengthPd",model.LWH&&cllxModel.HXLENGTH=="Y" ? model.HXLENGTHPD : "/"),
                            new ReportParameter("parameterHxWidth",model.HXWIDTH==""?"/":model.HXWIDTH),
@@ -261,7 +260,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightWc",model.HEIGHTWC.Contains("(") ?model.HEIGHTWC:"/"),
                            new ReportParameter("parameterHxLengthWc",cllxModel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                            new ReportParameter("parameterHxWidthWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
-                           new ReportParameter("parameterHxHeightWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
+                           new ReportParameter("parameterHxHeightWc",cllxModel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null?model.HXHEIGHTWC:"/"),
                            new ReportParameter("parameterZhpd", model.PDJG == "合格"?"通过" : "未通过"),
                            new ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
                            new ReportParameter("parameterZJ2",model.YL4.Split(';')[0].Split('/')[1]==""?"/":model.YL4.Split(';')[0].Split('/')[1]),
@@ -343,8 +342,6 @@ namespace vehicleContour
                 else if (Form1.backdata.ReportStyle == 1)
                 {
                     SYS_MODEL.recordModel model = Form1.vcmlogin.getCarInfatDetectListByCLID(selectID[0]);
-                    string cllxname = model.CLLX.Split('_')[1];
-                    SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                     SYS_MODEL.IMAGEModel im = Form1.vcmlogin.getImageDirByLSH(model.LSH);
                     // As in style 0, CLID "-2" shows the error box and prints nothing.
                     if (model.CLID == "-2")
@@ -353,6 +350,8 @@ namespace vehicleContour
                     }
                     else
                     {
+                        string cllxname = model.CLLX.Split('_')[1];
+                        SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
                         string oimgfrontpath = "";
                         string oimgbackpath = "";
@@ -513,7 +512,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightXz",model.LWH?flag[0]:"/"),
                            new ReportParameter("parameterHeightPd",model.HEIGHTPD==""?"/":model.HEIGHTPD),
                            new ReportParameter("parameterHxLength",model.HXLENGTH==""?"/":model.HXLENGTH ),
-                           new ReportParameter("parameterHxLengthBz",model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                           new ReportParameter("parameterHxLengthBz",model.HXLENGTHBZ==""?"/":model.HXLENGTHBZ),
                            new ReportParameter("parameterHxLengthXz",model.LWH&&cllxModel.HXLENGTH=="Y" ? flag[0] : "/"),
                            new ReportParameter("parameterHxLengthPd",model.LWH&&cllxModel.HXLENGTH=="Y" ? model.HXLENGTHPD : "/"),
                            new ReportParameter("parameterHxWidth",model.HXWIDTH==""?"/":model.HXWIDTH),
@@ -536,7 +535,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightWc", model.HEIGHTWC.Contains("(") ? model.HEIGHTWC.Split('(')[0] : "/"),
                            new ReportParameter("parameterHxLengthWc",cllxModel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                            new ReportParameter("parameterHxWidthWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
-                           new ReportParameter("parameterHxHeightWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
+                           new ReportParameter("parameterHxHeightWc",cllxModel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null?model.HXHEIGHTWC:"/"),
                            new ReportParameter("parameterZhpd", model.PDJG == "合格"?"通过" : "未通过"),
                            new ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
                            new ReportParameter("parameterZJ2",model.YL4.Split(';')[0].Split('/')[1]==""?"/":model.YL4.Split(';')[0].Split('/')[1]),
@@ -622,7 +621,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightXz",model.LWH?flag[0]:"/"),
                            new ReportParameter("parameterHeightPd",model.HEIGHTPD==""?"/":model.HEIGHTPD),
                            new ReportParameter("parameterHxLength",model.HXLENGTH==""?"/":model.HXLENGTH ),
-                           new ReportParameter("parameterHxLengthBz",model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                           new ReportParameter("parameterHxLengthBz",model.HXLENGTHBZ==""?"/":model.HXLENGTHBZ),
                            new ReportParameter("parameterHxLengthXz",model.LWH&&cllxModel.HXLENGTH=="Y" ? flag[0] : "/"),
                            new ReportParameter("parameterHxLengthPd",model.LWH&&cllxModel.HXLENGTH=="Y" ? model.HXLENGTHPD : "/"),
                            new ReportParameter("parameterHxWidth",model.HXWIDTH==""?"/":model.HXWIDTH),
@@ -645,7 +644,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightWc", model.HEIGHTWC.Contains("(") ? model.HEIGHTWC.Split('(')[0] : "/"),
                            new ReportParameter("parameterHxLengthWc",cllxModel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                            new ReportParameter("parameterHxWidthWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
-                           new ReportParameter("parameterHxHeightWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
+                           new ReportParameter("parameterHxHeightWc",cllxModel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null?model.HXHEIGHTWC:"/"),
                            new ReportParameter("parameterZhpd", model.PDJG == "合格"?"通过" : "未通过"),
                            new ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
                            new ReportParameter("parameterZJ2",model.YL4.Split(';')[0].Split('/')[1]==""?"/":model.YL4.Split(';')[0].Split('/')[1]),
@@ -721,8 +720,6 @@ namespace vehicleContour
                     // Style 2 (ReportContourGz.rdlc) has a single form with no branch on the
                     // wheelbase count.
                     SYS_MODEL.recordModel model = Form1.vcmlogin.getCarInfatDetectListByCLID(selectID[0]);
-                    string cllxname = model.CLLX.Split('_')[1];
-                    SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                     SYS_MODEL.IMAGEModel im = Form1.vcmlogin.getImageDirByLSH(model.LSH);
                     // A CLID of "-2" ends here with the error box.
                     if (model.CLID == "-2")
@@ -731,6 +728,8 @@ namespace vehicleContour
                     }
                     else
                     {
+                        string cllxname = model.CLLX.Split('_')[1];
+                        SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
                         string oimgfrontpath = "";
                         string oimgbackpath = "";
@@ -876,7 +875,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightXz",model.LWH?flag[0]:"/"),
                            new ReportParameter("parameterHeightPd",model.HEIGHTPD==""?"/":model.HEIGHTPD),
                            new ReportParameter("parameterHxLength",model.HXLENGTH==""?"/":model.HXLENGTH ),
-                           new ReportParameter("parameterHxLengthBz",model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                           new ReportParameter("parameterHxLengthBz",model.HXLENGTHBZ==""?"/":model.HXLENGTHBZ),
                            new ReportParameter("parameterHxLengthXz",model.LWH&&cllxModel.HXLENGTH=="Y" ? flag[0] : "/"),
                            new ReportParameter("parameterHxLengthPd",model.LWH&&cllxModel.HXLENGTH=="Y" ? model.HXLENGTHPD : "/"),
                            new ReportParameter("parameterHxWidth",model.HXWIDTH==""?"/":model.HXWIDTH),
@@ -897,7 +896,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightWc",cllxModel.HEIGHT=="Y"&&model.HEIGHTWC!=null?model.HEIGHTWC.Split('(')[0]:"/"),
                            new ReportParameter("parameterHxLengthWc",cllxModel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                            new ReportParameter("parameterHxWidthWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
-                           new ReportParameter("parameterHxHeightWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
+                           new ReportParameter("parameterHxHeightWc",cllxModel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null?model.HXHEIGHTWC:"/"),
                            new ReportParameter("parameterZhpd", model.PDJG == "合格"?"通过" : "未通过"),
                            new ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
                            new ReportParameter("parameterZJ2",model.YL4.Split(';')[0].Split('/')[1]==""?"/":model.YL4.Split(';')[0].Split('/')[1]),
@@ -964,8 +963,6 @@ namespace vehicleContour
                 else if (Form1.backdata.ReportStyle == 4)
                 {
                     SYS_MODEL.recordModel model = Form1.vcmlogin.getCarInfatDetectListByCLID(selectID[0]);
-                    string cllxname = model.CLLX.Split('_')[1];
-                    SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                     SYS_MODEL.IMAGEModel im = Form1.vcmlogin.getImageDirByLSH(model.LSH);
                     // CLID "-2" shows the error box and prints nothing.
                     if (model.CLID == "-2")
@@ -974,6 +971,8 @@ namespace vehicleContour
                     }
                     else
                     {
+                        string cllxname = model.CLLX.Split('_')[1];
+                        SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
                         string oimgfrontpath = "";
                         string oimgbackpath = "";
@@ -1131,7 +1130,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightXz",model.LWH?flag[0]:"/"),
                            new ReportParameter("parameterHeightPd",model.HEIGHTPD==""?"/":model.HEIGHTPD),
                            new ReportParameter("parameterHxLength",model.HXLENGTH==""?"/":model.HXLENGTH ),
-                           new ReportParameter("parameterHxLengthBz",model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                           new ReportParameter("parameterHxLengthBz",model.HXLENGTHBZ==""?"/":model.HXLENGTHBZ),
                            new ReportParameter("parameterHxLengthXz",model.LWH&&cllxModel.HXLENGTH=="Y" ? flag[0] : "/"),
                            new ReportParameter("parameterHxLengthPd",model.LWH&&cllxModel.HXLENGTH=="Y" ? model.HXLENGTHPD : "/"),
                            new ReportParameter("parameterHxWidth",model.HXWIDTH==""?"/":model.HXWIDTH),
@@ -1154,7 +1153,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightWc",model.HEIGHTWC.Contains("(")? model.HEIGHTWC.Split('(')[0]:"/"),
                            new ReportParameter("parameterHxLengthWc",cllxModel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                            new ReportParameter("parameterHxWidthWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
-                           new ReportParameter("parameterHxHeightWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
+                           new ReportParameter("parameterHxHeightWc",cllxModel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null?model.HXHEIGHTWC:"/"),
                            new ReportParameter("parameterZhpd", model.PDJG == "合格"?"通过" : "未通过"),
                            new ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
                            new ReportParameter("parameterZJ2",model.YL4.Split(';')[0].Split('/')[1]==""?"/":model.YL4.Split(';')[0].Split('/')[1]),
@@ -1234,7 +1233,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightXz",model.LWH?flag[0]:"/"),
                            new ReportParameter("parameterHeightPd",model.HEIGHTPD==""?"/":model.HEIGHTPD),
                            new ReportParameter("parameterHxLength",model.HXLENGTH==""?"/":model.HXLENGTH ),
-                           new ReportParameter("parameterHxLengthBz",model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                           new ReportParameter("parameterHxLengthBz",model.HXLENGTHBZ==""?"/":model.HXLENGTHBZ),
                            new ReportParameter("parameterHxLengthXz",model.LWH&&cllxModel.HXLENGTH=="Y" ? flag[0] : "/"),
                            new ReportParameter("parameterHxLengthPd",model.LWH&&cllxModel.HXLENGTH=="Y" ? model.HXLENGTHPD : "/"),
                            new ReportParameter("parameterHxWidth",model.HXWIDTH==""?"/":model.HXWIDTH),
@@ -1257,7 +1256,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightWc",model.HEIGHTWC.Contains("(")? model.HEIGHTWC.Split('(')[0]:"/"),
                            new ReportParameter("parameterHxLengthWc",cllxModel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                            new ReportParameter("parameterHxWidthWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
-                           new ReportParameter("parameterHxHeightWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
+                           new ReportParameter("parameterHxHeightWc",cllxModel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null?model.HXHEIGHTWC:"/"),
                            new ReportParameter("parameterZhpd", model.PDJG == "合格"?"通过" : "未通过"),
                            new ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
                            new ReportParameter("parameterZJ2",model.YL4.Split(';')[0].Split('/')[1]==""?"/":model.YL4.Split(';')[0].Split('/')[1]),
@@ -1331,8 +1330,6 @@ namespace vehicleContour
                 else if (Form1.backdata.ReportStyle == 3)
                 {
                     SYS_MODEL.recordModel model = Form1.vcmlogin.getCarInfatDetectListByCLID(selectID[0]);
-                    string cllxname = model.CLLX.Split('_')[1];
-                    SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                     SYS_MODEL.IMAGEModel im = Form1.vcmlogin.getImageDirByLSH(model.LSH);
                     // CLID "-2" shows the error box and prints nothing.
                     if (model.CLID == "-2")
@@ -1341,6 +1338,8 @@ namespace vehicleContour
                     }
                     else
                     {
+                        string cllxname = model.CLLX.Split('_')[1];
+                        SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
                         string oimgfrontpath = "";
                         string oimgbackpath = "";
@@ -1492,7 +1491,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightXz",model.LWH?flag[0]:"/"),
                            new ReportParameter("parameterHeightPd",model.HEIGHTPD==""?"/":model.HEIGHTPD),
                            new ReportParameter("parameterHxLength",model.HXLENGTH==""?"/":model.HXLENGTH ),
-                           new ReportParameter("parameterHxLengthBz",model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                           new ReportParameter("parameterHxLengthBz",model.HXLENGTHBZ==""?"/":model.HXLENGTHBZ),
                            new ReportParameter("parameterHxLengthXz",model.LWH&&cllxModel.HXLENGTH=="Y" ? flag[0] : "/"),
                            new ReportParameter("parameterHxLengthPd",model.LWH&&cllxModel.HXLENGTH=="Y" ? model.HXLENGTHPD : "/"),
                            new ReportParameter("parameterHxWidth",model.HXWIDTH==""?"/":model.HXWIDTH),
@@ -1515,7 +1514,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightWc",model.HEIGHTWC.Contains("(")? model.HEIGHTWC.Split('(')[0]:"/"),
                            new ReportParameter("parameterHxLengthWc",cllxModel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                            new ReportParameter("parameterHxWidthWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
-                           new ReportParameter("parameterHxHeightWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
+                           new ReportParameter("parameterHxHeightWc",cllxModel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null?model.HXHEIGHTWC:"/"),
                            new ReportParameter("parameterZhpd", model.PDJG == "合格"?"通过" : "未通过"),
                            new ReportParameter("parameterZs",model.YL4.Split(';')[0].Split('/')[0]==""?"/":zs.ToString()),
                            new ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
@@ -1596,7 +1595,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightXz",model.LWH?flag[0]:"/"),
                            new ReportParameter("parameterHeightPd",model.HEIGHTPD==""?"/":model.HEIGHTPD),
                            new ReportParameter("parameterHxLength",model.HXLENGTH==""?"/":model.HXLENGTH ),
-                           new ReportParameter("parameterHxLengthBz",model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                           new ReportParameter("parameterHxLengthBz",model.HXLENGTHBZ==""?"/":model.HXLENGTHBZ),
                            new ReportParameter("parameterHxLengthXz",model.LWH&&cllxModel.HXLENGTH=="Y" ? flag[0] : "/"),
                            new ReportParameter("parameterHxLengthPd",model.LWH&&cllxModel.HXLENGTH=="Y" ? model.HXLENGTHPD : "/"),
                            new ReportParameter("parameterHxWidth",model.HXWIDTH==""?"/":model.HXWIDTH),
@@ -1619,7 +1618,7 @@ namespace vehicleContour
                            new ReportParameter("parameterHeightWc",model.HEIGHTWC.Contains("(")? model.HEIGHTWC.Split('(')[0]:"/"),
                            new ReportParameter("parameterHxLengthWc",cllxModel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                            new ReportParameter("parameterHxWidthWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
-                           new ReportParameter("parameterHxHeightWc",cllxModel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null?model.HXWIDTHWC:"/"),
+                           new ReportParameter("parameterHxHeightWc",cllxModel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null?model.HXHEIGHTWC:"/"),
                            new ReportParameter("parameterZhpd", model.PDJG == "合格"?"通过" : "未通过"),
                            new ReportParameter("parameterZs",model.YL4.Split(';')[0].Split('/')[0]==""?"/":zs.ToString()),
                            new ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
@@ -1692,8 +1691,6 @@ namespace vehicleContour
                 else if (Form1.backdata.ReportStyle == 5)
                 {
                     SYS_MODEL.recordModel model = Form1.vcmlogin.getCarInfatDetectListByCLID(selectID[0]);
-                    string cllxname = model.CLLX.Split('_')[1];
-                    SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                     SYS_MODEL.IMAGEModel im = Form1.vcmlogin.getImageDirByLSH(model.LSH);
                     // CLID "-2" shows the error box and prints nothing.
                     if (model.CLID == "-2")
@@ -1702,6 +1699,8 @@ namespace vehicleContour
                     }
                     else
                     {
+                        string cllxname = model.CLLX.Split('_')[1];
+                        SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllxname);
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
                         string oimgfrontpath = "";
                         string oimgbackpath = "";

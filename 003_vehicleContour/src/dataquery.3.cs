@@ -127,7 +127,9 @@ namespace vehicleContour
                 return;
 
             System.Drawing.Printing.PrintDocument printDoc = new System.Drawing.Printing.PrintDocument();
-            printDoc.PrinterSettings.PrinterName = Form1.printerinfdata.PrinterName;
+            // Mono throws on a printer name CUPS does not know, after taking the name (Windows just
+            // leaves IsValid false), so the IsValid test below still decides.
+            try { printDoc.PrinterSettings.PrinterName = Form1.printerinfdata.PrinterName; } catch (NullReferenceException) { }
             // IsValid is false when no printer of that name is installed, and printing stops here.
             if (!printDoc.PrinterSettings.IsValid)
             {

@@ -160,8 +160,8 @@ namespace vehicleContour
                 }
 
 
-                textBoxManualLeftLb.Text = model.LBBZ == "" ? (model.LBLEFT) : "/";
-                textBoxManualRightLb.Text = model.LBBZ == "" ? (model.LBRIGHT) : "/";
+                textBoxManualLeftLb.Text = model.LBBZ != "" ? (model.LBLEFT) : "/";
+                textBoxManualRightLb.Text = model.LBBZ != "" ? (model.LBRIGHT) : "/";
                 // These four reads need at least four '/' parts in the first YL4 segment, or an
                 // index exception is thrown. saveCarDetected always writes four slots, leaving
                 // skipped axles empty.

@@ -440,8 +440,10 @@ namespace vehicleContour
                     }
                     panelPicture.Location = childLocation;
                     panelPicture.Size = new Size(800, 500);
-                    pictureBoxFront.ImageLocation = frontPath;
-                    pictureBoxBack.ImageLocation = backPath;
+                    // PictureBox loads its ImageLocation through WebClient, which MONO_IOMAP does not
+                    // map: the paths are given with '/', which Windows takes as well.
+                    pictureBoxFront.ImageLocation = frontPath.Replace('\\', '/');
+                    pictureBoxBack.ImageLocation = backPath.Replace('\\', '/');
                     panelPicture.Visible = true;
                 }
             }

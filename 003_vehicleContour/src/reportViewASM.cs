@@ -632,16 +632,16 @@ namespace vehicleContour
                 // Record lookups go through the logged-in service. Any exception here or below is
                 // rethrown unchanged to the caller.
                 SYS_MODEL.recordModel carModel = Form1.vcmlogin.getCarInfatDetectListByCLID(clid);
-                // The vehicle type is expected as "prefix_name", and the part after the first
-                // underscore selects the type settings. A value without an underscore throws.
-                string cx = carModel.CLLX.Split('_')[1];
-                cllxModel cllxmodel = Form1.vcmlogin.getCllxContentByName(cx);
                 IMAGEModel imagemodel = Form1.vcmlogin.getImageDirByLSH(carModel.LSH);
                
                 // "-2" as an ID marks a record or image set that was not found. In that case no
                 // parameters are set, but the report is still refreshed.
                 if ((carModel.CLID != "-2") && (imagemodel.LSH != "-2"))
                 {
+                    // The vehicle type is expected as "prefix_name", and the part after the first
+                    // underscore selects the type settings. A value without an underscore throws.
+                    string cx = carModel.CLLX.Split('_')[1];
+                    cllxModel cllxmodel = Form1.vcmlogin.getCllxContentByName(cx);
                     string frontPath = string.Empty;
                     string backPath = string.Empty;
                     // Both laser image paths start as the error placeholder, so a path that is
@@ -818,7 +818,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightWc", (cllxmodel.HEIGHT == "Y" && carModel.HEIGHTWC != null) ? carModel.HEIGHTWC : "/"), 
                         new ReportParameter("parameterHxLengthWc", (cllxmodel.HXLENGTH == "Y" && carModel.HXLENGTHWC != null) ? carModel.HXLENGTHWC : "/"),    
                         new ReportParameter("parameterHxWidthWc", (cllxmodel.HXWIDTH == "Y" && carModel.HXWIDTHWC != null) ? carModel.HXWIDTHWC : "/"),                    
-                        new ReportParameter("parameterHxHeightWc", (cllxmodel.HXWIDTH == "Y" && carModel.HXWIDTHWC != null) ? carModel.HXWIDTHWC : "/"),      
+                        new ReportParameter("parameterHxHeightWc", (cllxmodel.HXHEIGHT == "Y" && carModel.HXHEIGHTWC != null) ? carModel.HXHEIGHTWC : "/"),      
                         new ReportParameter("parameterZhpd", (carModel.PDJG == "合格" ? "通过" : "未通过")),  
                         new ReportParameter("parameterZJ1", carModel.YL4.Split(';')[0].Split('/')[0] == "" ? "/" : carModel.YL4.Split(';')[0].Split('/')[0]),
                         new ReportParameter("parameterZJ2", carModel.YL4.Split(';')[0].Split('/')[1] == "" ? "/" : carModel.YL4.Split(';')[0].Split('/')[1]),

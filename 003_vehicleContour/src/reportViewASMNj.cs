@@ -439,17 +439,17 @@ namespace vehicleContour
       
         try
         {
-            // CLLX must contain an '_'; the part after it names the vehicle type. Without it, the
-            // Split index throws and the catch rethrows it to the caller.
             SYS_MODEL.recordModel record = Form1.vcmlogin.getCarInfatDetectListByCLID(clid);
-            string carTypeName = record.CLLX.Split('_')[1];
-            cllxModel carmodel = Form1.vcmlogin.getCllxContentByName(carTypeName);
             SYS_MODEL.IMAGEModel image = Form1.vcmlogin.getImageDirByLSH(record.LSH);
 
             // A value of "-2" in CLID or LSH is treated as "no record". In that case no parameters
             // are set, but the viewer is still refreshed below.
             if (record.CLID != "-2" && image.LSH != "-2")
             {
+                // CLLX must contain an '_'; the part after it names the vehicle type. Without it,
+                // the Split index throws and the catch rethrows it to the caller.
+                string carTypeName = record.CLLX.Split('_')[1];
+                cllxModel carmodel = Form1.vcmlogin.getCllxContentByName(carTypeName);
 
                 string imageFront = "";
                 string imageBack = "";
@@ -590,7 +590,7 @@ namespace vehicleContour
                     new ReportParameter("parameterHeightXz",record.LWH?totalAxleWeigthSetStr[0]:"/"),    //高度限值
                     new ReportParameter("parameterHeightPd",record.HEIGHTPD==""?"/":record.HEIGHTPD),   //高度判定
                     new ReportParameter("parameterHxLength",record.HXLENGTH==""?"/":record.HXLENGTH),    //后悬长度
-                    new ReportParameter("parameterHxLengthBz",record.HXLENGTH==""?record.HXLENGTHBZ:"/"),    //后悬长度标准值
+                    new ReportParameter("parameterHxLengthBz",record.HXLENGTHBZ==""?"/":record.HXLENGTHBZ),    //后悬长度标准值
                     new ReportParameter("parameterHxLengthXz",record.LWH&&carmodel.HXLENGTH=="Y"?totalAxleWeigthSetStr[0]:"/"),    //后悬长度限值
                     new ReportParameter("parameterHxLengthPd",record.LWH&&carmodel.HXLENGTH=="Y"?record.HXLENGTHPD:"/"),    //后悬长度判定
                     new ReportParameter("parameterHxWidth",record.HXWIDTH==""?"/":record.HXWIDTH),    //后轮距
@@ -611,7 +611,7 @@ namespace vehicleContour
                     new ReportParameter("parameterHeightWc",carmodel.HEIGHT=="Y"&&record.HEIGHTWC!=null?record.HEIGHTWC:"/"),    //高度误差
                     new ReportParameter("parameterHxLengthWc",carmodel.HXLENGTH=="Y"&&record.HXLENGTHWC!=null?record.HXLENGTHWC:"/"),    //后悬长度误差
                     new ReportParameter("parameterHxWidthWc",carmodel.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC:"/"),    //后悬宽度误差
-                    new ReportParameter("parameterHxHeightWc",carmodel.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC:"/"),    //后悬高度误差
+                    new ReportParameter("parameterHxHeightWc",carmodel.HXHEIGHT=="Y"&&record.HXHEIGHTWC!=null?record.HXHEIGHTWC:"/"),    //后悬高度误差
                     new ReportParameter("parameterZhpd",record.PDJG=="合格"?"通过":"未通过"),    //综合判定
                     new ReportParameter("parameterZJ1",record.YL4.Split(';')[0].Split('/')[0]==""?"/":record.YL4.Split(';')[0].Split('/')[0]),    //轴距1
                     new ReportParameter("parameterZJ2",record.YL4.Split(';')[0].Split('/')[1]==""?"/":record.YL4.Split(';')[0].Split('/')[1]),    //轴距2

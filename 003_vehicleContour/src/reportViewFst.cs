@@ -508,15 +508,15 @@ namespace vehicleContour
             try
             {
                 SYS_MODEL.recordModel record = Form1.vcmlogin.getCarInfatDetectListByCLID(clid);
-                // CLLX must contain '_'; otherwise the [1] index throws, and the catch below
-                // rethrows it.
-                string cllx = record.CLLX.Split('_')[1];
-                SYS_MODEL.cllxModel cllxmodel = Form1.vcmlogin.getCllxContentByName(cllx);
                 SYS_MODEL.IMAGEModel image = Form1.vcmlogin.getImageDirByLSH(record.LSH);
                 // A CLID or LSH of "-2" skips all parameter setting. RefreshReport still runs
                 // below with whatever parameters the report already holds.
                 if (record.CLID != "-2" && image.LSH != "-2")
                 {
+                    // CLLX must contain '_'; otherwise the [1] index throws, and the catch below
+                    // rethrows it.
+                    string cllx = record.CLLX.Split('_')[1];
+                    SYS_MODEL.cllxModel cllxmodel = Form1.vcmlogin.getCllxContentByName(cllx);
                     string StrImageFront = "";
                     string StrImageBack = "";
                     // Both laser images start as the error placeholder and keep it unless a file
@@ -671,7 +671,7 @@ namespace vehicleContour
                             new ReportParameter("parameterHeightPd", record.HEIGHTPD==""?"/":record.HEIGHTPD),
                             //货厢
                             new ReportParameter("parameterHxLength",record.HXLENGTH==""?"/":record.HXLENGTH), 
-                            new ReportParameter("parameterHxLengthBz",record.HXLENGTH==""?record.HXLENGTHBZ:"/"), 
+                            new ReportParameter("parameterHxLengthBz",record.HXLENGTHBZ==""?"/":record.HXLENGTHBZ), 
                             new ReportParameter("parameterHxLengthXz",record.LWH&&cllxmodel.HXLENGTH=="Y"?RESULT[0]:"/"),
                             new ReportParameter("parameterHxLengthPd",record.LWH&&cllxmodel.HXLENGTH=="Y"?record.HXLENGTHPD:"/"), 
                             new ReportParameter("parameterHxWidth", record.HXWIDTH==""?"/":record.HXWIDTH),
@@ -696,7 +696,7 @@ namespace vehicleContour
                             new ReportParameter("parameterHeightWc",record.HEIGHTWC.Contains("(")?record.HEIGHTWC.Split('(')[0]:"/"),
                             new ReportParameter("parameterHxLengthWc", cllxmodel.HXLENGTH=="Y"&&record.HXLENGTHWC!=null?record.HXLENGTHWC:"/"), 
                             new ReportParameter("parameterHxWidthWc",cllxmodel.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC: "/"), 
-                            new ReportParameter("parameterHxHeightWc",cllxmodel.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC: "/"),  
+                            new ReportParameter("parameterHxHeightWc",cllxmodel.HXHEIGHT=="Y"&&record.HXHEIGHTWC!=null?record.HXHEIGHTWC: "/"),  
                             new ReportParameter("parameterZhpd",record.PDJG=="合格"?"通过":"未通过"), 
                             new ReportParameter("parameterZJ1",record.YL4.Split(';')[0].Split('/')[0]==""?"/": record.YL4.Split(';')[0].Split('/')[0]),
                             new ReportParameter("parameterZJ2",record.YL4.Split(';')[0].Split('/')[1]==""?"/": record.YL4.Split(';')[0].Split('/')[1]),
@@ -782,7 +782,7 @@ namespace vehicleContour
                             new ReportParameter("parameterHeightPd", record.HEIGHTPD==""?"/":record.HEIGHTPD),
                             //货厢
                             new ReportParameter("parameterHxLength",record.HXLENGTH==""?"/":record.HXLENGTH), 
-                            new ReportParameter("parameterHxLengthBz",record.HXLENGTH==""?record.HXLENGTHBZ:"/"), 
+                            new ReportParameter("parameterHxLengthBz",record.HXLENGTHBZ==""?"/":record.HXLENGTHBZ), 
                             new ReportParameter("parameterHxLengthXz",record.LWH&&cllxmodel.HXLENGTH=="Y"?RESULT[0]:"/"),
                             new ReportParameter("parameterHxLengthPd",record.LWH&&cllxmodel.HXLENGTH=="Y"?record.HXLENGTHPD:"/"), 
                             new ReportParameter("parameterHxWidth", record.HXWIDTH==""?"/":record.HXWIDTH),
@@ -807,7 +807,7 @@ namespace vehicleContour
                             new ReportParameter("parameterHeightWc",record.HEIGHTWC.Contains("(")?record.HEIGHTWC.Split('(')[0]:"/"),
                             new ReportParameter("parameterHxLengthWc", cllxmodel.HXLENGTH=="Y"&&record.HXLENGTHWC!=null?record.HXLENGTHWC:"/"), 
                             new ReportParameter("parameterHxWidthWc",cllxmodel.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC: "/"), 
-                            new ReportParameter("parameterHxHeightWc",cllxmodel.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC: "/"),  
+                            new ReportParameter("parameterHxHeightWc",cllxmodel.HXHEIGHT=="Y"&&record.HXHEIGHTWC!=null?record.HXHEIGHTWC: "/"),  
                             new ReportParameter("parameterZhpd",record.PDJG=="合格"?"通过":"未通过"), 
                             new ReportParameter("parameterZJ1",record.YL4.Split(';')[0].Split('/')[0]==""?"/": record.YL4.Split(';')[0].Split('/')[0]),
                             new ReportParameter("parameterZJ2",record.YL4.Split(';')[0].Split('/')[1]==""?"/": record.YL4.Split(';')[0].Split('/')[1]),

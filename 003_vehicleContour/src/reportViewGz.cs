@@ -471,16 +471,16 @@ namespace vehicleContour
             try
             {
                 SYS_MODEL.recordModel jcxxmodle = Form1.vcmlogin.getCarInfatDetectListByCLID(clid);
-                // CLLX is expected to contain '_'. Without it, index 1 throws and the exception is
-                // rethrown below.
-                string cllx = jcxxmodle.CLLX.Split('_')[1];
-                SYS_MODEL.cllxModel cllxmodle = Form1.vcmlogin.getCllxContentByName(cllx);
 
                 SYS_MODEL.IMAGEModel imgmodel = Form1.vcmlogin.getImageDirByLSH(jcxxmodle.LSH);
                 // "-2" marks a record that was not found. In that case no parameters are set, but
                 // the viewer still refreshes.
                 if (jcxxmodle.CLID != "-2" && imgmodel.LSH != "-2")
                 {
+                    // CLLX is expected to contain '_'. Without it, index 1 throws and the exception is
+                    // rethrown below.
+                    string cllx = jcxxmodle.CLLX.Split('_')[1];
+                    SYS_MODEL.cllxModel cllxmodle = Form1.vcmlogin.getCllxContentByName(cllx);
                     string imagedirtrueLF = "";        //轻量化抓拍图像
                     string imagedirtrueL = "";        //超长超宽超高抓拍图像
                     string laserdirtrueFront = "file:///" + Application.StartupPath + "\\tempjpeg\\errorimage.jpg";    //轻量化激光正视图
@@ -642,7 +642,7 @@ namespace vehicleContour
                     new ReportParameter ("parameterHeightWc", (cllxmodle.HEIGHT=="Y" && (jcxxmodle.HEIGHTWC!=null)) ? jcxxmodle.HEIGHTWC.Split('(')[0] : "/"),
                     new ReportParameter ("parameterHxLengthWc", (cllxmodle.HXLENGTH=="Y" && (jcxxmodle.HXLENGTHWC!=null)) ? jcxxmodle.HXLENGTHWC : "/"),
                     new ReportParameter ("parameterHxWidthWc", (cllxmodle.HXWIDTH=="Y" && (jcxxmodle.HXWIDTHWC!=null)) ? jcxxmodle.HXWIDTHWC : "/"),
-                    new ReportParameter ("parameterHxHeightWc", (cllxmodle.HXWIDTH=="Y" && (jcxxmodle.HXWIDTHWC!=null)) ? jcxxmodle.HXWIDTHWC : "/"),
+                    new ReportParameter ("parameterHxHeightWc", (cllxmodle.HXHEIGHT=="Y" && (jcxxmodle.HXHEIGHTWC!=null)) ? jcxxmodle.HXHEIGHTWC : "/"),
                     new ReportParameter ("parameterZhpd", jcxxmodle.PDJG=="合格"?"通过":"未通过"),
                     new ReportParameter ("parameterZJ1", jcxxmodle.YL4.Split(';')[0].Split('/')[0]=="" ?"/":jcxxmodle.YL4.Split(';')[0].Split('/')[0]),
                     new ReportParameter ("parameterZJ2", jcxxmodle.YL4.Split(';')[0].Split('/')[1]=="" ?"/":jcxxmodle.YL4.Split(';')[0].Split('/')[1]),

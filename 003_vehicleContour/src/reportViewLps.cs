@@ -505,14 +505,14 @@ namespace vehicleContour
             {
 
                 SYS_MODEL.recordModel record = Form1.vcmlogin.getCarInfatDetectListByCLID(clid);
-                // CLLX is expected to hold an underscore, and the part after the first underscore
-                // is the vehicle type name. A value without an underscore throws here.
-                string cllx = record.CLLX.Split('_')[1];
-                SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllx);
                 SYS_MODEL.IMAGEModel imagedir = Form1.vcmlogin.getImageDirByLSH(record.LSH); //获取详细图片路径
                 //===========================================检测线详细过车情况=============================================
                 if (record.CLID != "-2" && imagedir.LSH != "-2")
                 {
+                    // CLLX is expected to hold an underscore, and the part after the first underscore
+                    // is the vehicle type name. A value without an underscore throws here.
+                    string cllx = record.CLLX.Split('_')[1];
+                    SYS_MODEL.cllxModel cllxModel = Form1.vcmlogin.getCllxContentByName(cllx);
                     string LeftSideImage = "";
                     string RightSideImage = "";
                     // Both laser images start as the error image, so the report always has a path
@@ -673,7 +673,7 @@ namespace vehicleContour
                                        new ReportParameter("parameterHeightXz",record.LWH == true ?  strArray1[0] : "/"),
                                        new ReportParameter("parameterHeightPd",record.HEIGHTPD == "" ? "/" :record.HEIGHTPD),
                                        new ReportParameter("parameterHxLength",record.HXLENGTH == "" ? "/" :record.HXLENGTH),
-                                       new ReportParameter("parameterHxLengthBz",record.HXLENGTH == "" ? record.HXLENGTHBZ :"/"),
+                                       new ReportParameter("parameterHxLengthBz",record.HXLENGTHBZ==""?"/":record.HXLENGTHBZ),
                                        new ReportParameter("parameterHxLengthXz",(record.LWH && cllxModel.HXLENGTH == "Y") ?  strArray1[0] : "/"),
                                        new ReportParameter("parameterHxLengthPd",(record.LWH && cllxModel.HXLENGTH == "Y") ?  record.HXLENGTHPD : "/"),
                                        new ReportParameter("parameterHxWidth",record.HXWIDTH == "" ? "/" :record.HXWIDTH),
@@ -696,7 +696,7 @@ namespace vehicleContour
                                        new ReportParameter("parameterHeightWc",record.HEIGHTWC.Contains("(") ? record.HEIGHTWC.Split('(')[0] : "/"),
                                        new ReportParameter("parameterHxLengthWc",(cllxModel.HXLENGTH == "Y" && record.HXLENGTHWC != null) ? record.HXLENGTHWC : "/"),
                                        new ReportParameter("parameterHxWidthWc",(cllxModel.HXWIDTH == "Y" && record.HXWIDTHWC != null) ? record.HXWIDTHWC : "/"),
-                                       new ReportParameter("parameterHxHeightWc",(cllxModel.HXWIDTH == "Y" && record.HXWIDTHWC != null) ? record.HXWIDTHWC : "/"),
+                                       new ReportParameter("parameterHxHeightWc",(cllxModel.HXHEIGHT == "Y" && record.HXHEIGHTWC != null) ? record.HXHEIGHTWC : "/"),
                                        new ReportParameter("parameterZhpd",record.PDJG == "合格" ? "通过":"未通过"),
                                        new ReportParameter("parameterZs",record.YL4.Split(';')[0].Split('/')[0] == "" ? "/" : zs.ToString()),
                                        new ReportParameter("parameterZJ1",record.YL4.Split(';')[0].Split('/')[0] == "" ? "/" : record.YL4.Split(';')[0].Split('/')[0]),
@@ -776,7 +776,7 @@ namespace vehicleContour
                                        new ReportParameter("parameterHeightXz",record.LWH == true ?  strArray1[0] : "/"),
                                        new ReportParameter("parameterHeightPd",record.HEIGHTPD == "" ? "/" :record.HEIGHTPD),
                                        new ReportParameter("parameterHxLength",record.HXLENGTH == "" ? "/" :record.HXLENGTH),
-                                       new ReportParameter("parameterHxLengthBz",record.HXLENGTH == "" ? record.HXLENGTHBZ :"/"),
+                                       new ReportParameter("parameterHxLengthBz",record.HXLENGTHBZ==""?"/":record.HXLENGTHBZ),
                                        new ReportParameter("parameterHxLengthXz",(record.LWH && cllxModel.HXLENGTH == "Y") ?  strArray1[0] : "/"),
                                        new ReportParameter("parameterHxLengthPd",(record.LWH && cllxModel.HXLENGTH == "Y") ?  record.HXLENGTHPD : "/"),
                                        new ReportParameter("parameterHxWidth",record.HXWIDTH == "" ? "/" :record.HXWIDTH),
@@ -799,7 +799,7 @@ namespace vehicleContour
                                        new ReportParameter("parameterHeightWc",record.HEIGHTWC.Contains("(") ? record.HEIGHTWC.Split('(')[0] : "/"),
                                        new ReportParameter("parameterHxLengthWc",(cllxModel.HXLENGTH == "Y" && record.HXLENGTHWC != null) ? record.HXLENGTHWC : "/"),
                                        new ReportParameter("parameterHxWidthWc",(cllxModel.HXWIDTH == "Y" && record.HXWIDTHWC != null) ? record.HXWIDTHWC : "/"),
-                                       new ReportParameter("parameterHxHeightWc",(cllxModel.HXWIDTH == "Y" && record.HXWIDTHWC != null) ? record.HXWIDTHWC : "/"),
+                                       new ReportParameter("parameterHxHeightWc",(cllxModel.HXHEIGHT == "Y" && record.HXHEIGHTWC != null) ? record.HXHEIGHTWC : "/"),
                                        new ReportParameter("parameterZhpd",record.PDJG == "合格" ? "通过":"未通过"),
                                        new ReportParameter("parameterZs",record.YL4.Split(';')[0].Split('/')[0] == "" ? "/" : zs.ToString()),
                                        new ReportParameter("parameterZJ1",record.YL4.Split(';')[0].Split('/')[0] == "" ? "/" : record.YL4.Split(';')[0].Split('/')[0]),

@@ -511,13 +511,13 @@ namespace vehicleContour
             try
             {
                 SYS_MODEL.recordModel rec = Form1.vcmlogin.getCarInfatDetectListByCLID(clid);
-                // CLLX is expected to look like "code_name". A value without '_' throws here.
-                String cllxname = (rec.CLLX.Split('_'))[1];
-                SYS_MODEL.cllxModel drcllx = Form1.vcmlogin.getCllxContentByName(cllxname);
 
                 SYS_MODEL.IMAGEModel image = Form1.vcmlogin.getImageDirByLSH(rec.LSH);
                 if ((rec.CLID != "-2") && (image.LSH != "-2"))
                 {
+                    // CLLX is expected to look like "code_name". A value without '_' throws here.
+                    String cllxname = (rec.CLLX.Split('_'))[1];
+                    SYS_MODEL.cllxModel drcllx = Form1.vcmlogin.getCllxContentByName(cllxname);
                     string frontimagepath = "";
                     string backimagepath = "";
                     // Laser paths start as the error image so the report always receives a valid

@@ -526,12 +526,12 @@ namespace vehicleContour
             {
 
                 recordModel record = Form1.vcmlogin.getCarInfatDetectListByCLID(clid);
-                cllxModel model = Form1.vcmlogin.getCllxContentByName(record.CLLX.Split('_')[1]);
                 IMAGEModel imagemodel = Form1.vcmlogin.getImageDirByLSH(record.LSH);
                 // "-2" is the marker the lookups return when no record or image entry was found;
                 // in that case nothing is set and the previous report is refreshed.
                 if (record.CLID != "-2" && imagemodel.LSH != "-2")//不为空
                 {
+                    cllxModel model = Form1.vcmlogin.getCllxContentByName(record.CLLX.Split('_')[1]);
                     // Every image defaults to tempjpeg\errorimage.jpg so the report always gets a
                     // valid path.
                     string front = "", back = "", laserFront = "file:///" + Application.StartupPath + "\\tempjpeg\\errorimage.jpg", laserTop = "file:///" + Application.StartupPath + "\\tempjpeg\\errorimage.jpg", leftrightdata = "";
@@ -723,7 +723,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightWc",record.HEIGHTWC.Contains("(")?record.HEIGHTWC.Split('(')[0]:"/"),
                         new ReportParameter("parameterHxLengthWc",model.HXLENGTH=="Y"&&record.HXLENGTHWC!=null?record.HXLENGTHWC:"/"),
                         new ReportParameter("parameterHxWidthWc",model.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC:"/"),
-                        new ReportParameter("parameterHxHeightWc",model.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC:"/"),
+                        new ReportParameter("parameterHxHeightWc",model.HXHEIGHT=="Y"&&record.HXHEIGHTWC!=null?record.HXHEIGHTWC:"/"),
                         //其它信息
                         new ReportParameter("parameterZhpd",record.PDJG=="合格"?"通过":"未通过"),
                         new ReportParameter("parameterZJ1", record.YL4.Split(';')[0].Split('/')[0] == ""?"/": record.YL4.Split(';')[0].Split('/')[0] ),
@@ -850,7 +850,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightWc",record.HEIGHTWC.Contains("(")?record.HEIGHTWC.Split('(')[0]:"/"),
                         new ReportParameter("parameterHxLengthWc",model.HXLENGTH=="Y"&&record.HXLENGTHWC!=null?record.HXLENGTHWC:"/"),
                         new ReportParameter("parameterHxWidthWc",model.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC:"/"),
-                        new ReportParameter("parameterHxHeightWc",model.HXWIDTH=="Y"&&record.HXWIDTHWC!=null?record.HXWIDTHWC:"/"),
+                        new ReportParameter("parameterHxHeightWc",model.HXHEIGHT=="Y"&&record.HXHEIGHTWC!=null?record.HXHEIGHTWC:"/"),
                         //其它信息
                         new ReportParameter("parameterZhpd",record.PDJG=="合格"?"通过":"未通过"),
                         new ReportParameter("parameterZJ1", record.YL4.Split(';')[0].Split('/')[0] == ""?"/": record.YL4.Split(';')[0].Split('/')[0] ),

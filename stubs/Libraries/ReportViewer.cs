@@ -299,11 +299,16 @@ namespace Microsoft.Reporting.WinForms
                         xy.Add(Pack(points[i]));
                     }
                 }
-                record(27, new[] { (int)Math.Round(points[start].X), (int)Math.Round(points[start].Y) });   // EMR_MOVETOEX
-                List<int> bezier = new List<int> { 0, 0, widthPx - 1, heightPx - 1, xy.Count };
-                bezier.AddRange(xy);
-                record(88, bezier.ToArray());        // EMR_POLYBEZIERTO16 (bounds, count, points)
-                record(61, new int[0]);              // EMR_CLOSEFIGURE
+                // A lone start point (AddString can end a glyph with one) is no figure: libgdiplus
+                // refuses a PolyBezierTo16 of no points and stops playing the page.
+                if (xy.Count > 0)
+                {
+                    record(27, new[] { (int)Math.Round(points[start].X), (int)Math.Round(points[start].Y) });   // EMR_MOVETOEX
+                    List<int> bezier = new List<int> { 0, 0, widthPx - 1, heightPx - 1, xy.Count };
+                    bezier.AddRange(xy);
+                    record(88, bezier.ToArray());        // EMR_POLYBEZIERTO16 (bounds, count, points)
+                    record(61, new int[0]);              // EMR_CLOSEFIGURE
+                }
                 start = end;
             }
             record(60, new int[0]);                  // EMR_ENDPATH
