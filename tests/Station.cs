@@ -44,6 +44,10 @@ namespace StationTests
         {
             string[] commandLine = new[] { Path.Combine(Folder, "vehicleContour.exe") }.Concat(arguments).ToArray();
             mono_runtime_set_main_args(commandLine.Length, commandLine);
+            // A new process starts with no device open: the boards Form1 keeps in static fields go.
+            foreach (FieldInfo device in typeof(Form1).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
+                if (device.FieldType.Namespace == "Dynamometer")
+                    device.SetValue(null, null);
             ManualResetEvent shown = new ManualResetEvent(false);
             Exception failed = null;
             ui = new Thread(() =>

@@ -572,6 +572,7 @@ namespace vehicleContour
                             if (!carinfone.LWH && !carinfone.LB  && !carinfone.ZJ && !carinfone.ZBZL)
                             {
                                 MessageBox.Show("检测到参检车辆没有选择任意一项检测项，该车不能参检");
+                                isCarWaitOnNet = false;
                                 isstartThRunning = false;
                                 return;
                             }
@@ -582,6 +583,7 @@ namespace vehicleContour
                                 if (chikuan == 0)
                                 {
                                     MessageBox.Show("检测到车辆信息中长度为0，该车不能参检");
+                                    isCarWaitOnNet = false;
                                     isstartThRunning = false;
                                     return;
                                 }
@@ -590,6 +592,7 @@ namespace vehicleContour
                                 if (chikuan == 0)
                                 {
                                     MessageBox.Show("检测到车辆信息中宽度为0，该车不能参检");
+                                    isCarWaitOnNet = false;
                                     isstartThRunning = false;
                                     return;
                                 }
@@ -598,6 +601,7 @@ namespace vehicleContour
                                 if (chikuan == 0)
                                 {
                                     MessageBox.Show("检测到车辆信息中高度为0，该车不能参检");
+                                    isCarWaitOnNet = false;
                                     isstartThRunning = false;
                                     return;
                                 }
@@ -638,6 +642,7 @@ namespace vehicleContour
                                     if (chikuan == 0)
                                     {
                                         MessageBox.Show("检测到车辆信息中整备质量为0，该车不能参检");
+                                        isCarWaitOnNet = false;
                                         isstartThRunning = false;
                                         return;
                                     }
@@ -646,6 +651,7 @@ namespace vehicleContour
                                 else
                                 {
                                     MessageBox.Show("检测到车辆信息中整备质量为空，该车不能参检");
+                                    isCarWaitOnNet = false;
                                     isstartThRunning = false;
                                     return;
                                 }
@@ -659,6 +665,7 @@ namespace vehicleContour
                         catch
                         {
                             MessageBox.Show("检测到车辆信息中数据格式有误，该车不能参检");
+                            isCarWaitOnNet = false;
                             isstartThRunning = false;
                             return;
                         }
@@ -874,6 +881,7 @@ namespace vehicleContour
                             if (!carinfone.LWH && !carinfone.LB  && !carinfone.ZJ && !carinfone.ZBZL)
                             {
                                 MessageBox.Show("检测到参检车辆没有选择任意一项检测项，该车不能参检");
+                                isCarWaitOnNet = false;
                                 isstartThRunning = false;
                                 return;
                             }
@@ -884,6 +892,7 @@ namespace vehicleContour
                                 if (chikuan == 0)
                                 {
                                     MessageBox.Show("检测到车辆信息中长度为0，该车不能参检");
+                                    isCarWaitOnNet = false;
                                     isstartThRunning = false;
                                     return;
                                 }
@@ -892,6 +901,7 @@ namespace vehicleContour
                                 if (chikuan == 0)
                                 {
                                     MessageBox.Show("检测到车辆信息中宽度为0，该车不能参检");
+                                    isCarWaitOnNet = false;
                                     isstartThRunning = false;
                                     return;
                                 }
@@ -900,6 +910,7 @@ namespace vehicleContour
                                 if (chikuan == 0)
                                 {
                                     MessageBox.Show("检测到车辆信息中高度为0，该车不能参检");
+                                    isCarWaitOnNet = false;
                                     isstartThRunning = false;
                                     return;
                                 }
@@ -938,6 +949,7 @@ namespace vehicleContour
                                     if (chikuan == 0)
                                     {
                                         MessageBox.Show("检测到车辆信息中整备质量为0，该车不能参检");
+                                        isCarWaitOnNet = false;
                                         isstartThRunning = false;
                                         return;
                                     }
@@ -946,6 +958,7 @@ namespace vehicleContour
                                 else
                                 {
                                     MessageBox.Show("检测到车辆信息中整备质量为空，该车不能参检");
+                                    isCarWaitOnNet = false;
                                     isstartThRunning = false;
                                     return;
                                 }
@@ -959,6 +972,7 @@ namespace vehicleContour
                         catch
                         {
                             MessageBox.Show("检测到车辆信息中数据格式有误，该车不能参检");
+                            isCarWaitOnNet = false;
                             isstartThRunning = false;
                             return;
                         }
