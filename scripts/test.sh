@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")/.."
 need=""
-for p in mono-devel libgdiplus xvfb xauth gcc; do
+for p in mono-devel libgdiplus xvfb xauth gcc postgresql; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
