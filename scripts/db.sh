@@ -1,13 +1,9 @@
 #!/bin/bash
-# Starts PostgreSQL (installing Debian's postgresql if missing) and makes the station's database as
+# Starts PostgreSQL (Debian's postgresql, installed by scripts/deps.sh) and makes the station's database as
 # appConfig.ini [sqldata] names it: role vcm with password vcm, database vcm, on 127.0.0.1:5432,
 # with the tables of 003_vehicleContour/database/schema.sql. Runs as root; safe to run again.
 set -e
 cd "$(dirname "$0")/.."
-if ! dpkg -s postgresql >/dev/null 2>&1; then
-    apt-get update
-    DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql
-fi
 ver=$(ls /usr/lib/postgresql | sort -n | tail -1)
 state=$(pg_lsclusters -h | awk -v v="$ver" '$1 == v && $2 == "main" { print $4 }')
 [ -n "$state" ] || pg_createcluster "$ver" main

@@ -4,6 +4,7 @@
 # there is no display. Arguments are passed to the program (any argument means network mode).
 set -e
 cd "$(dirname "$0")/.."
+bash scripts/deps.sh
 bash scripts/db.sh
 dotnet build vehicleContour.sln -v q -nologo
 out=003_vehicleContour/bin/Debug/net48
