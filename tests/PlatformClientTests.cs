@@ -21,10 +21,7 @@ namespace StationTests
 
         public PlatformClientTests()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = Feeder.FreePort();
             platform = new PlatformServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vehicles.xml"), writeLog);
             platform.Start(port);
             url = "http://127.0.0.1:" + port + "/service";

@@ -22,19 +22,10 @@ namespace StationTests
     public sealed class PlatformModeTests : IDisposable
     {
         readonly PlatformServer platform;
-        readonly int platformPort = FreePort();
+        readonly int platformPort = Feeder.FreePort();
         readonly string vehicleFile = Path.Combine(Path.GetTempPath(), "vehicles-" + Guid.NewGuid().ToString("N") + ".xml");
         readonly Station station;
         TcpListener scale;
-
-        static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
 
         public PlatformModeTests()
         {
@@ -66,9 +57,7 @@ namespace StationTests
         /// <summary>The floor scale's feeder: answers the board stand-in with the weight, 5 lines a second.</summary>
         void FeedScale(int weight)
         {
-            // The board object is static and outlives an earlier test's window, closed.
-            Form1.badbconfig = null;
-            scale = new TcpListener(IPAddress.Loopback, FreePort());
+            scale = new TcpListener(IPAddress.Loopback, Feeder.FreePort());
             scale.Start();
             Station.Setting("北安地磅配置信息", "串口", "127.0.0.1:" + ((IPEndPoint)scale.LocalEndpoint).Port);
             TcpListener listener = scale;

@@ -29,6 +29,16 @@ namespace StationTests
             listener.BeginAcceptTcpClient(Accepted, null);
         }
 
+        /// <summary>A loopback port that nothing listens on now.</summary>
+        internal static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
         public string Port
         {
             get { return "127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port; }
@@ -83,15 +93,6 @@ namespace StationTests
     /// <summary>The weighing jobs of the main window, with the boards fed through their stand-ins.</summary>
     public class WeighingTests
     {
-        static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
         static string Request(NetworkStream stream, string name, string row)
         {
             byte[] message = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><Message Device=\"lane1\"><Request Name=\"" + name + "\"><Row>" + row + "</Row></Request></Message>");
@@ -118,7 +119,7 @@ namespace StationTests
         [Fact]
         public void RemoteStartOnTheFloorScaleJudgesSavesAndAnswersReadResult()
         {
-            int serverPort = FreePort();
+            int serverPort = Feeder.FreePort();
             using (Feeder scale = new Feeder())
             using (Feeder led = new Feeder())
             using (Station station = LoggedIn("3", "3", "北安地磅配置信息", "串口", scale.Port, "measure", "carinfo", "socket",
