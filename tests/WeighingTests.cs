@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -124,7 +125,7 @@ namespace StationTests
             using (Feeder led = new Feeder())
             using (Station station = LoggedIn("3", "3", "北安地磅配置信息", "串口", scale.Port, "measure", "carinfo", "socket",
                 "serverdata", "PORT", serverPort.ToString(), "整备质量", "稳定时间", "1",
-                "LED", "LED屏", "是", "LED", "LEDport", led.Port.Split(':')[1]))
+                "LED", "LED屏", "是", "LED", "LEDport", led.Port.Split(':')[1], "打印设备", "printerName", "无此打印机"))
             using (TcpClient client = new TcpClient("127.0.0.1", serverPort))
             {
                 NetworkStream stream = client.GetStream();
@@ -138,6 +139,15 @@ namespace StationTests
 
                 string result = Request(stream, "readResult", "");
                 Assert.Contains("<mass>2100</mass>", result);
+                Assert.True(led.Got("结果： 2100 kg"));
+                // The saved record prints in the curb mass style (5) and the standard one (0).
+                foreach (int style in new[] { 5, 0 })
+                {
+                    station.Get<backgrounddata>("backdata").ReportStyle = style;
+                    station.Ui(() => typeof(vehicleContour.Form1).GetMethod("autoPrint", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(station.Form, new object[] { station.Get<string>("saveedLsh") }));
+                }
+                Assert.Equal(2, station.Boxes.FindAll(b => b == "Can't find printer").Count);
                 recordModel saved = new VCM100login.vcmLogin().getCarInfatDetectListByLSH(station.Get<string>("saveedLsh"));
                 Assert.Equal("川A7T001", saved.CLHP);
                 Assert.Equal("2100", saved.ZCZBZL);
@@ -174,6 +184,30 @@ namespace StationTests
                 Assert.True(station.WaitFor(() => station.Get<Label>("labelZBZL").Text.StartsWith("整备质量:"), 30));
                 Assert.Equal("整备质量:1500", station.Get<Label>("labelZBZL").Text);
                 Assert.True(output.Got("sendDataOutput 400 420 False False True False True"));
+            }
+        }
+
+        [Fact]
+        public void StaticTestWeighsEachAxleAtTheTestPhotocellLessTheDriver()
+        {
+            int serverPort = Feeder.FreePort();
+            using (Feeder board = new Feeder())
+            using (Station station = LoggedIn("2", "1", "FPGA配置信息", "串口", board.Port, "measure", "carinfo", "socket",
+                "serverdata", "PORT", serverPort.ToString(), "整备质量", "稳定时间", "3"))
+            using (TcpClient client = new TcpClient("127.0.0.1", serverPort))
+            {
+                NetworkStream stream = client.GetStream();
+                Assert.Contains("<Result>1</Result>", Request(stream, "startTest", "<CLLX>K33</CLLX><CLHP>川A7T003</CLHP><VIN>LVIN0003</VIN><CZ>王五</CZ><ZBZL>1500</ZBZL><JCLB>0</JCLB><CPYS>2</CPYS><HPZL>02</HPZL><FDJHM>E1</FDJHM><PPXH>P1</PPXH>"));
+
+                board.Hold("leftzz=0 rightzz=0 gd3=1 gd4=0", 500);
+                board.Hold("leftzz=400 rightzz=420 gd3=1 gd4=1", 1500);
+                board.Hold("leftzz=0 rightzz=0 gd3=1 gd4=0", 500);
+                board.Hold("leftzz=350 rightzz=330 gd3=1 gd4=1", 1500);
+                board.Hold("leftzz=0 rightzz=0 gd3=0 gd4=0", 200);
+
+                // 820 + 680 kg, the stable weights at the test photocell; a remote start names no driver to take off.
+                Assert.True(station.WaitFor(() => station.Get<Label>("labelZBZL").Text == "1500", 30));
+                Assert.Contains("<mass>1500</mass>", Request(stream, "readResult", ""));
             }
         }
 

@@ -451,6 +451,8 @@ namespace vehicleContour
                 frontzz = gab3.frontzz;
                 iszzjgd = gab3.gd1;
                 iszzcgd = gab3.gd2;
+                iszzdwgd = gab3.gd3;
+                iszztestgd = gab3.gd4;
                 Msg(labelLzz, this.panelLzz, leftzz.ToString(), Color.Lime);
                 Msg(labelRzz, this.panelRzz, rightzz.ToString(), Color.Lime);
                 Msg(labelFzz, this.panelFzz, frontzz.ToString(), Color.Lime);
@@ -948,7 +950,14 @@ namespace vehicleContour
                 isStartTest = true;
                 button5_Click_1(null, EventArgs.Empty);
                 isStartTest = false;
-                vehicleprofile.zbzlprocess = "";
+                // No axle or wheelbase is measured on a floor scale: the four empty sections the YL4 readers index.
+                vehicleprofile.zbzlprocess = "///;///;///;";
+                if (ledcontrol != null)
+                {
+                    ledcontrol.led_display("整备质量测试完成", 0, 0, 32, 32, 0, 0, 0, 0, 1, 4, 10);
+                    Thread.Sleep(500);
+                    ledcontrol.led_display("结果：" + addLength(vehicleprofile.zbzl.ToString(),5)+" kg", 0, 0, 32, 32, 0, 0, 0, 0, 1, 4, 10);
+                }
 
                 int n = 0;
                 vehicleprofile.zbzlstring = vehicleprofile.zbzl.ToString();

@@ -4,7 +4,7 @@
 // to a feeder listening there (see LineLink.cs); the settings string ("9600,N,8,1") is not used. Open
 // fails (false) when nothing listens.
 // Feeder → board, one line of name=value pairs naming the fields below, e.g.
-//   leftzz=5200 rightzz=5100 frontzz=0 gd1=1 gd2=0 keynumber=4      (GAB_protocol2)
+//   leftzz=5200 rightzz=5100 frontzz=0 gd1=1 gd2=0 gd3=1 gd4=0 keynumber=4  (GAB_protocol2)
 //   CHADBUF=0,1234,0,0,0,0,0,0 keynumber=0                          (GAB_protocol)
 //   weight=15230                                                     (BA_Protocol)
 // Board → feeder: each command as a line, member name then arguments, e.g. `Set_ClearWeight`,
@@ -37,6 +37,7 @@ namespace Dynamometer
     {
         public int leftzz, rightzz, frontzz;
         public bool gd1, gd2;                // entry and exit photocells
+        public bool gd3, gd4;                // in-position and test photocells
         public int keynumber;
         public bool isDermacating;
         public int dermacateChanel;
