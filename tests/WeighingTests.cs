@@ -188,7 +188,7 @@ namespace StationTests
         }
 
         [Fact]
-        public void StaticTestWeighsEachAxleAtTheTestPhotocellLessTheDriver()
+        public void StaticTestWeighsEachAxleAtTheTestPhotocell()
         {
             int serverPort = Feeder.FreePort();
             using (Feeder board = new Feeder())
