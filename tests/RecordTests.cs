@@ -321,8 +321,6 @@ namespace StationTests
         [Fact]
         public void PrintWithoutThePrinterSaysSo()
         {
-            // Style 2: a print that finds no printer leaves its page files open, so the curb mass
-            // print below (style 5) must not write the same ones in this process.
             using (RecordScreen screen = new RecordScreen("打印设备", "printerName", "无此打印机", "background", "报表样式", "2"))
             {
                 recordModel model = screen.Save(screen.Record("a", "合格"));

@@ -48,9 +48,6 @@ namespace StationTests
             foreach (FieldInfo device in typeof(Form1).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
                 if (device.FieldType.Namespace == "Dynamometer")
                     device.SetValue(null, null);
-            // Nor any file open: report pages an earlier window left open (no printer) are closed.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             ManualResetEvent shown = new ManualResetEvent(false);
             Exception failed = null;
             ui = new Thread(() =>

@@ -56,6 +56,8 @@ namespace vehicleContour
 
             if (!pd.PrinterSettings.IsValid)
             {
+                // The rendered pages are closed unprinted, so a later print can write them again.
+                foreach (Stream stream in m_streams) stream.Close();
                 // Reply format is "name;id;code;message;", with -1 when the printer is missing and
                 // 1 once the job has been handed to the spooler.
                 cDll.SendMess(2, respondname + ";" + respondID + ";-1;没有找到打印机;");
@@ -81,6 +83,8 @@ namespace vehicleContour
             try { pd.PrinterSettings.PrinterName = printerinfdata.PrinterName; } catch (NullReferenceException) { }
             if (!pd.PrinterSettings.IsValid)
             {
+                // The rendered pages are closed unprinted, so a later print can write them again.
+                foreach (Stream stream in m_streams) stream.Close();
                 MessageBox.Show("Can't find printer");
             }
             else

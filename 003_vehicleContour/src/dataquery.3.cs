@@ -133,6 +133,8 @@ namespace vehicleContour
             // IsValid is false when no printer of that name is installed, and printing stops here.
             if (!printDoc.PrinterSettings.IsValid)
             {
+                // The rendered pages are closed unprinted, so a later print can write them again.
+                foreach (Stream stream in m_streams) stream.Close();
                 MessageBox.Show("Can't find printer");
                 return;
             }
