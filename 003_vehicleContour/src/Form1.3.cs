@@ -339,7 +339,8 @@ namespace vehicleContour
                         {
                             xzjmeasure = null;
                         }
-                        isXzjReady = true;
+                        if (xzjmeasure != null)
+                            isXzjReady = true;
                     }
                     catch
                     {
@@ -628,7 +629,14 @@ namespace vehicleContour
                 listBox1.Enabled = true;
                 listBox1.Items.Clear();
                 DataTable onnetCarList = null;
-                onnetCarList = ffinterface.GetVehicleListBy18F01(stationinfdata.Jyjgbh, "Z1");
+                try
+                {
+                    onnetCarList = ffinterface.GetVehicleListBy18F01(stationinfdata.Jyjgbh, "Z1");
+                }
+                catch
+                {
+                    onnetCarList = null;
+                }
                 if (onnetCarList != null)
                 {
                     if (onnetCarList.Rows.Count > 0)
