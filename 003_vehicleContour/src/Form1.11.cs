@@ -196,8 +196,10 @@ namespace vehicleContour
                     }
                     else
                     {
-                        // YL7 must be an integer here; int.Parse throws on anything else.
-                        vehicleprofile.zbzl = currentqzl - int.Parse(carTested.YL7);
+                        // An empty or non-numeric YL7 is taken as 0.
+                        int qyczl;
+                        int.TryParse(carTested.YL7, out qyczl);
+                        vehicleprofile.zbzl = currentqzl - qyczl;
                     }
                 }
                 else

@@ -293,13 +293,14 @@ namespace vehicleContour
                 INIIO.saveLogInf("过程数据:" + weightMovementstirng);
                 INIIO.saveLogInf("总质量:" + Zzcounter.ToString() + "  驾控员质量:" + vehicleprofile.jkyweight.ToString() + "  整备质量:" + vehicleprofile.zbzl.ToString());
                 // A plate type containing "15" is handled as a trailer, and the tractor mass in
-                // YL7 is subtracted. A non-numeric YL7 throws from int.Parse into the outer catch,
-                // so nothing after this point runs.
+                // YL7 is subtracted. An empty or non-numeric YL7 is taken as 0.
                 if (carTested.Hpzl.Contains("15"))
                 {
                     INIIO.saveLogInf("总重量为" + vehicleprofile.zbzl+"kg");
                     INIIO.saveLogInf("车辆为挂车,牵引车重量为" + carTested.YL7 + "kg");
-                    vehicleprofile.zbzl = vehicleprofile.zbzl - int.Parse(carTested.YL7);
+                    int qyczl;
+                    int.TryParse(carTested.YL7, out qyczl);
+                    vehicleprofile.zbzl = vehicleprofile.zbzl - qyczl;
                     INIIO.saveLogInf("挂车重量为" + vehicleprofile.zbzl+"kg");
                 }
                 if (ledcontrol != null)

@@ -845,13 +845,14 @@ namespace vehicleContour
 				INIIO.saveLogInf("总质量:" + weight + "  驾控员质量:" + vehicleprofile.jkyweight + "  整备质量:" + vehicleprofile.zbzl);
 
 				// When Hpzl contains "15", the weight in YL7 is subtracted after the driver
-				// weight, as the logs describe. YL7 must be a whole number, or int.Parse throws
-				// and the outer catch ends the method before anything is saved.
+				// weight, as the logs describe. An empty or non-numeric YL7 is taken as 0.
 				if (carTested.Hpzl.Contains("15"))
                 {
                     INIIO.saveLogInf("总重量为" + vehicleprofile.zbzl + "kg");
                     INIIO.saveLogInf("车辆为挂车,牵引车重量为" + carTested.YL7 + "kg");
-                    vehicleprofile.zbzl = vehicleprofile.zbzl - int.Parse(carTested.YL7);
+                    int qyczl;
+                    int.TryParse(carTested.YL7, out qyczl);
+                    vehicleprofile.zbzl = vehicleprofile.zbzl - qyczl;
                     INIIO.saveLogInf("挂车重量为" + vehicleprofile.zbzl + "kg");
 
                 }

@@ -90,8 +90,10 @@ namespace vehicleContour
                     }
                     else
                     {
-                        // YL7 must hold an integer string; int.Parse throws otherwise.
-                        vehicleprofile.zbzl = zb - int.Parse(carTested.YL7) - vehicleprofile.jkyweight;
+                        // An empty or non-numeric YL7 is taken as 0.
+                        int qyczl;
+                        int.TryParse(carTested.YL7, out qyczl);
+                        vehicleprofile.zbzl = zb - qyczl - vehicleprofile.jkyweight;
                     }
                 }
                 else vehicleprofile.zbzl = zb - vehicleprofile.jkyweight;
