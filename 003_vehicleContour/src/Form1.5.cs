@@ -503,6 +503,9 @@ namespace vehicleContour
             catch (Exception ex)
             {
                 INIIO.saveLogInf("检测过程发生异常:" + ex.Message);
+                buttontext(shapeButtonStart, "开始");
+                isTesting = false;
+                setPanelVisible(panelMonitor, false);
             }
         }
     }

@@ -1090,8 +1090,13 @@ namespace vehicleContour
                 isTesting = false;
                 setPanelVisible(panelMonitor, false);
             }
-            catch
+            catch (Exception ex)
             {
+                INIIO.saveLogInf("整备质量测试发生异常:" + ex.Message);
+                ShowMsg("发生异常:" + ex.Message + "\r\n");
+                buttontext(shapeButtonStart, "开始");
+                isTesting = false;
+                setPanelVisible(panelMonitor, false);
             }
         }
 
