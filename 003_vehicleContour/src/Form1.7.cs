@@ -323,6 +323,7 @@ namespace vehicleContour
                                     if (chikuan == 0)
                                     {
                                         MessageBox.Show("检测到车辆信息中整备质量为0，该车不能参检");
+                                        isCarWaitOnNet = false;
                                         isstartThRunning = false;
                                         return;
                                     }
@@ -331,6 +332,7 @@ namespace vehicleContour
                                 else
                                 {
                                     MessageBox.Show("检测到车辆信息中整备质量为空，该车不能参检");
+                                    isCarWaitOnNet = false;
                                     isstartThRunning = false;
                                     return;
                                 }
@@ -344,6 +346,7 @@ namespace vehicleContour
                         catch
                         {
                             MessageBox.Show("检测到车辆信息中数据格式有误，该车不能参检");
+                            isCarWaitOnNet = false;
                             isstartThRunning = false;
                             return;
                         }
