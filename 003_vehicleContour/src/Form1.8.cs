@@ -68,7 +68,7 @@ namespace vehicleContour
                 List<int> forone=new List<int>();
                 for (int i = currentin; i < laterout; i++) forone.Add(weightlist[i]);
                 forone = filter_getbighalf(forone);forone = filter_getlittlehalf(forone);
-                weight.Add((int)forone.Average());axleout=laterin;
+                weight.Add(forone.Count > 0 ? (int)forone.Average() : weightlist[laterout]);axleout=laterin;
                 }
                 // Gross weight is the sum of the group averages; jkyweight is then subtracted in
                 // every branch.
