@@ -281,9 +281,16 @@ namespace vehicleContour
                 rightheight = int.Parse(stringLine.Split(';')[3].Split(':')[1]);
                 startlength = int.Parse(stringLine.Split(';')[4].Split(':')[1]);
                 leftbeforeright = int.Parse(stringLine.Split(';')[5].Split(':')[1]);
-                // Unlike the other readers, field 6 is required here, and a header without it
-                // throws.
-                number = int.Parse(stringLine.Split(';')[6].Split(':')[1]);
+                // As in the other readers, field 6 is optional, and a header without it gives
+                // number 1.
+                try
+                {
+                    number = int.Parse(stringLine.Split(';')[6].Split(':')[1]);
+                }
+                catch
+                {
+                    number = 1;
+                }
                 stringLine = sr.ReadLine();
             }
             else
