@@ -228,16 +228,22 @@ namespace vehicleContour
                     try
                     {
                         record.ZCZBZL = textBoxZBZLMAU.Text;
-                        double massError = int.Parse(textBoxZBZLMAU.Text) - int.Parse(textBoxZBZLBZ.Text);
-                        double massErrorPercent = Math.Round(massError * 100d / (int.Parse(textBoxZBZLBZ.Text) * 1d), 1);
-                        string massResult = judgeZzData((int)massError, massErrorPercent, true, record.CLLX);
-                        record.GCZBZL = massError + "(" + massErrorPercent + "%);" + massResult;
+                        int mass = int.Parse(textBoxZBZLMAU.Text);
+                        // "/" means no declared mass: the mass is kept with no judgement.
+                        if (textBoxZBZLBZ.Text != "/")
+                        {
+                            double massError = mass - int.Parse(textBoxZBZLBZ.Text);
+                            double massErrorPercent = Math.Round(massError * 100d / (int.Parse(textBoxZBZLBZ.Text) * 1d), 1);
+                            string massResult = judgeZzData((int)massError, massErrorPercent, true, record.CLLX);
+                            record.GCZBZL = massError + "(" + massErrorPercent + "%);" + massResult;
+                        }
                     }
                     catch
                     {
                         record.ZCZBZL = "";
                         record.QYCZBZL = "";
                         record.GCZBZL = ";";
+                        throw;
                     }
                 }
                 if (!textBoxZj.ReadOnly)
