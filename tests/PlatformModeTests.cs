@@ -112,6 +112,19 @@ namespace StationTests
         }
 
         [Fact]
+        public void FfLoginWithThePlatformDownLeavesTheWaitingListEmpty()
+        {
+            Station.Setting("measure", "netmode", "ff");
+            Station.Setting("measure", "carinfo", "联网");
+            Station.Setting("大雷联网", "url", "http://127.0.0.1:" + Feeder.FreePort() + "/FVTSEX/DataSwap.asmx");
+            station.Login("测试员", "pw1");
+
+            Assert.True(station.Get<Panel>("panelTest").Visible);
+            Assert.Empty(station.Get<ListBox>("listBox1").Items);
+            Assert.False(station.Get<bool>("isCarWaitOnNet"));
+        }
+
+        [Fact]
         public void FfStartAndFinishReportThePickedVehicle()
         {
             Station.Setting("measure", "netmode", "ff");
