@@ -184,6 +184,18 @@ namespace StationTests
                 Assert.True(station.WaitFor(() => station.Get<Label>("labelZBZL").Text.StartsWith("整备质量:"), 30));
                 Assert.Equal("整备质量:1500", station.Get<Label>("labelZBZL").Text);
                 Assert.True(output.Got("sendDataOutput 400 420 False False True False True"));
+
+                // A fast vehicle: too few samples per axle group for the halving filters to leave any,
+                // so each group takes its last sample; then a trailer with no tractor mass typed in.
+                MethodInfo caculate = typeof(vehicleContour.Form1).GetMethod("caculate", BindingFlags.NonPublic | BindingFlags.Instance);
+                object[] lists = { new List<int> { 1, 1, 1, 2, 2, 2 }, new List<int> { 0, 0, 0, 1, 1, 1 },
+                    new List<int> { 400, 400, 400, 350, 350, 350 }, new List<int> { 420, 420, 420, 330, 330, 330 } };
+                station.Ui(() => caculate.Invoke(station.Form, lists));
+                Assert.Equal(1500, station.Form.vehicleprofile.zbzl);
+                station.Get<backgrounddata>("backdata").GcTestStyle = 1;
+                station.Get<carWaitModel>("carTested").CLLX = "B11_重型普通半挂车";
+                station.Ui(() => caculate.Invoke(station.Form, lists));
+                Assert.Equal(1500, station.Form.vehicleprofile.zbzl);
             }
         }
 
