@@ -278,6 +278,8 @@ namespace StationTests
             using (RecordScreen screen = new RecordScreen())
             {
                 recordModel model = screen.Record("a", "合格");
+                // A measured mass with no declared mass: the box is editable, the standard shows "/".
+                model.ZCZBZL = "1500";
                 string points = string.Join(",", Enumerable.Range(0, 181).Select(i => (300 + i * 10).ToString()));
                 File.WriteAllLines(Path.Combine(Station.Folder, "laser" + screen.Id + ".dat"),
                     Enumerable.Range(0, 60).Select(i => "k:" + (15000 + i * 100) + ";" + points + ";" + points + ";" + points + ";" + points));
@@ -300,9 +302,15 @@ namespace StationTests
                     screen.Q<ComboBox>("comboBoxUserName").Text = "测试员";
                     screen.Q<TextBox>("textBoxPassword").Text = "pw1";
                 });
+                screen.Ui(() => screen.Q<TextBox>("textBoxZBZLMAU").Text = "15OO");
+                screen.Click("button3");
+                Assert.True(screen.Said("保存失败,数据格式有误"));
+                screen.Ui(() => screen.Q<TextBox>("textBoxZBZLMAU").Text = "1500");
                 screen.Click("button3");
                 Assert.True(screen.Said("保存成功"));
-                Assert.Equal(length, Form1.vcmlogin.getCarInfatDetectListByCLID(model.CLID).LENGTH);
+                recordModel back = Form1.vcmlogin.getCarInfatDetectListByCLID(model.CLID);
+                Assert.Equal(length, back.LENGTH);
+                Assert.Equal("1500", back.ZCZBZL);
 
                 screen.Select(model.CLID);
                 screen.Ui(() => screen.Q<ToolStripMenuItem>("查看修改记录ToolStripMenuItem").PerformClick());
