@@ -7,7 +7,7 @@ cd "$(dirname "$0")/.."
 bash scripts/deps.sh
 bash scripts/db.sh
 dotnet build vehicleContour.sln -v q -nologo
-out=003_vehicleContour/bin/Debug/net48
+out=vehicleContour/bin/Debug/net48
 mono stubs/platform/bin/Debug/net48/platform.exe 8090 stubs/platform/vehicles.xml >/dev/null 2>&1 &
 trap 'kill $! 2>/dev/null' EXIT
 cd "$out"

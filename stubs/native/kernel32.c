@@ -1,7 +1,7 @@
 /* Stand-in for the two kernel32.dll functions the first commit calls through P/Invoke:
- * GetNativeSystemInfo (001_configIni/src/SoftRegister/WindowsHelper.cs) and SetLocalTime
- * (001_configIni/src/setSystemDatetime.cs). Built by gcc from 001_configIni/configIni.csproj into
- * libkernel32stub.so; Mono finds it through the dllmap in 001_configIni/configIni.dll.config.
+ * GetNativeSystemInfo (configIni/src/SoftRegister/WindowsHelper.cs) and SetLocalTime
+ * (configIni/src/setSystemDatetime.cs). Built by gcc from configIni/configIni.csproj into
+ * libkernel32stub.so; Mono finds it through the dllmap in configIni/configIni.dll.config.
  * GetNativeSystemInfo reports this machine's architecture, page size and processors;
  * SetLocalTime refuses (returns FALSE) and leaves the clock alone. */
 #include <stdint.h>
