@@ -455,12 +455,12 @@ namespace vehicleContour
             initWaitlist();
         }
 
-        public void setFormEnable(Panel Msgowner, bool Update_DB)
+        public void setFormEnable(Panel Msgowner, bool enabled)
         {
-            Msgowner.Enabled = Update_DB;
+            Msgowner.Enabled = enabled;
         }
 
-        public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, System.Drawing.Color Update_DB)
+        public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, System.Drawing.Color color)
         {
             try
             {
@@ -468,7 +468,7 @@ namespace vehicleContour
                 // The text is therefore set before the position is worked out from the label's
                 // width. BeginInvoke throws if the window handle is missing or disposed, and the
                 // catch drops the update.
-                this.BeginInvoke(new wtlsb(Msg_Show), Msgowner, Msgstr, Update_DB);
+                this.BeginInvoke(new wtlsb(Msg_Show), Msgowner, Msgstr, color);
                 this.BeginInvoke(new wtlp(Msg_Position), Msgowner, Msgfather);
             }
             catch
@@ -477,10 +477,10 @@ namespace vehicleContour
             }
         }
 
-        public void Msg_Show(Label Msgowner, String Msgstr, System.Drawing.Color Update_DB)
+        public void Msg_Show(Label Msgowner, String Msgstr, System.Drawing.Color color)
         {
             Msgowner.Text = Msgstr;
-            Msgowner.ForeColor = Update_DB;
+            Msgowner.ForeColor = color;
         }
 
         public void diaplay_textBox(TextBox Msgowner, String textContent)

@@ -236,8 +236,8 @@ namespace vehicleContour
         /// </summary>
         /// <param name="Msgowner"></param>
         /// <param name="Msgstr"></param>
-        /// <param name="Update_DB"></param>
-        public delegate void wtlsb(Label Msgowner, string Msgstr, Color Update_DB);
+        /// <param name="color"></param>
+        public delegate void wtlsb(Label Msgowner, string Msgstr, Color color);
 
         /// <summary>
         /// thread show text in shapeButtonControl
