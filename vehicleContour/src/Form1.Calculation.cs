@@ -181,7 +181,7 @@ namespace vehicleContour
             if (ledcontrol != null)
             {
                 // Ledxh 1 writes two rows of 32; otherwise one row of 16.
-                if (backdata.Ledxh == 1)
+                if (backdata.Ledxh == LED_yangbang)
                 {
                     ledcontrol.led_display("车辆整备质量测量", 0, 0, 32, 32, 0, 0, 0, 0, 1, 4, 10);
                     // Pause between successive writes to the same display.

@@ -25,7 +25,7 @@ namespace vehicleContour
             // led_fst. Any other value opens no board and leaves isLedReady unchanged.
             if (ledconfigdata.LED == true)
             {
-                if (backdata.Ledxh == 1)
+                if (backdata.Ledxh == LED_yangbang)
                 {
                     ledcontrol = new LedControl.BX5k1(ledconfigdata.LEDTYPE);
 
@@ -65,7 +65,7 @@ namespace vehicleContour
                         isLedReady = false;
                     }
                 }
-                else if(backdata.Ledxh == 3)
+                else if(backdata.Ledxh == LED_WK)
                 {
                     ledcontrol = new LedControl.BX5k1(ledconfigdata.LEDTYPE ); 
                     
@@ -96,7 +96,7 @@ namespace vehicleContour
                         isLedReady = false;
                     }
                 }
-                else if (backdata.Ledxh == 0)
+                else if (backdata.Ledxh == LED_tongji)
                 {
                     try
                     {
@@ -141,7 +141,7 @@ namespace vehicleContour
                         ledOfTongji = null;
                     }
                 }
-                else if (backdata.Ledxh == 2)
+                else if (backdata.Ledxh == LED_fst)
                 {
                     try
                     {
@@ -851,7 +851,7 @@ namespace vehicleContour
                 // ledcontrol, ledOfTongji, ledoffst.
                 if (ledcontrol != null)
                 {
-                    if (backdata.Ledxh == 1)
+                    if (backdata.Ledxh == LED_yangbang)
                     {
                         ledcontrol.led_clear((byte)0, (byte)0, (byte)32, (byte)32, 8);
                         System.Threading.Thread.Sleep(200);
