@@ -191,11 +191,11 @@ namespace StationTests
                 object[] lists = { new List<int> { 1, 1, 1, 2, 2, 2 }, new List<int> { 0, 0, 0, 1, 1, 1 },
                     new List<int> { 400, 400, 400, 350, 350, 350 }, new List<int> { 420, 420, 420, 330, 330, 330 } };
                 station.Ui(() => caculate.Invoke(station.Form, lists));
-                Assert.Equal(1500, station.Form.vehicleprofile.zbzl);
+                Assert.Equal(1500, station.Get<vehicleContour.Form1.vehicleContourProfile>("vehicleprofile").zbzl);
                 station.Get<backgrounddata>("backdata").GcTestStyle = 1;
                 station.Get<carWaitModel>("carTested").CLLX = "B11_重型普通半挂车";
                 station.Ui(() => caculate.Invoke(station.Form, lists));
-                Assert.Equal(1500, station.Form.vehicleprofile.zbzl);
+                Assert.Equal(1500, station.Get<vehicleContour.Form1.vehicleContourProfile>("vehicleprofile").zbzl);
             }
         }
 
