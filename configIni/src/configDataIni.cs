@@ -65,8 +65,6 @@ namespace  configIni
 
           public DataOutputConfig getOutputConfigIni()
           {
-              float ff = 0;
-              int ii = 0;
               DataOutputConfig odata = new DataOutputConfig();
 
               StringBuilder temp = new StringBuilder();
@@ -156,7 +154,6 @@ namespace  configIni
 
           public  backgrounddata getbackgroudConfigIni()
           {
-              float ff = 0;
               int ii = 0;
               byte bb = 0;
 
@@ -380,7 +377,6 @@ namespace  configIni
 
        public udpServerInf getUdpInfConfigIni()
        {
-               float ff = 0;
               int ii = 0;
               udpServerInf equipconfig = new udpServerInf();
 
@@ -399,8 +395,6 @@ namespace  configIni
 
       public IPdata getIPConfigIni()
       {
-              float ff = 0;
-              int ii = 0;
               IPdata equipconfig = new IPdata();
 
               StringBuilder temp = new StringBuilder();
@@ -464,8 +458,6 @@ namespace  configIni
 
       public leddata getLEDConfigIni()
       {
-              float ff = 0;
-              int ii = 0;
               leddata equipconfig = new leddata();
               StringBuilder temp = new StringBuilder();
               temp.Length = 2048;
@@ -655,8 +647,6 @@ namespace  configIni
 
       public MCUdata getMCUConfigIni()
       {
-              float ff = 0;
-              int ii = 0;
               MCUdata equipconfig = new MCUdata();
               StringBuilder temp = new StringBuilder();
               temp.Length = 2048;
@@ -697,8 +687,6 @@ namespace  configIni
 
       public BAdata getBAConfigIni()
       {
-              float ff = 0;
-              int ii = 0;
               BAdata equipconfig = new BAdata();
               StringBuilder temp = new StringBuilder();
               temp.Length = 2048;
@@ -711,8 +699,6 @@ namespace  configIni
 
       public FPGAdata getFPGAConfigIni()
       {
-              float ff = 0;
-              int ii = 0;
               FPGAdata equipconfig = new FPGAdata();
               StringBuilder temp = new StringBuilder();
               temp.Length = 2048;
@@ -725,8 +711,6 @@ namespace  configIni
 
       public TMQdata getTMQConfigIni()
       {
-              float ff = 0;
-              int ii = 0;
               TMQdata equipconfig = new TMQdata();
               StringBuilder temp = new StringBuilder();
               temp.Length = 2048;
@@ -742,7 +726,6 @@ namespace  configIni
 
       public Xzjdata getXzjConfigIni()
       {
-              float ff = 0;
               int ii = 0;
               Xzjdata equipconfig = new Xzjdata();
               StringBuilder temp = new StringBuilder();
@@ -937,7 +920,6 @@ namespace  configIni
 
       public CHANELdata getChanelConfigIni()
       {
-              float ff = 0;
               int ii = 0;
               CHANELdata chanel = new CHANELdata();
 
@@ -1077,7 +1059,6 @@ namespace  configIni
       //整备质量
       public zbzlConfigData getZbzlConfigIni()
       {
-              double dd = 0;
               int ii = 0;
               zbzlConfigData zbzlcedata = new zbzlConfigData();
               StringBuilder temp = new StringBuilder();

@@ -250,31 +250,29 @@ namespace vehicleContour
         public string ReadRequestID(string xmlstring)
         {
             DataSet ds = new DataSet();
-            StringReader SR = new StringReader(xmlstring.ToString());
+            StringReader SR = new StringReader(xmlstring);
             XmlTextReader reader = new XmlTextReader(SR);
             reader.XmlResolver = null;
             ds.ReadXml(reader);
             DataTable dt1 = ds.Tables[0];
-            System.String Device = dt1.Rows[0]["Device"].ToString();
-            return Device;
+            return dt1.Rows[0]["Device"].ToString();
         }
         public string ReadACKname(string xmlstring)
         {
             DataSet ds = new DataSet();
-            StringReader SR = new StringReader(xmlstring.ToString());
+            StringReader SR = new StringReader(xmlstring);
             XmlTextReader reader = new XmlTextReader(SR);
             reader.XmlResolver = null;
             ds.ReadXml(reader);
             DataTable dt1 = ds.Tables[1];
-            System.String ack = dt1.Rows[0]["Name"].ToString();
-            return ack;
+            return dt1.Rows[0]["Name"].ToString();
         }
         public string ReadVehicleInf(string xmlstring)
         {
             try
             {
                 DataSet ds = new DataSet();
-                StringReader SR = new StringReader(xmlstring.ToString());
+                StringReader SR = new StringReader(xmlstring);
                 XmlTextReader reader = new XmlTextReader(SR);
                 reader.XmlResolver = null;
                 ds.ReadXml(reader);
@@ -398,9 +396,8 @@ namespace vehicleContour
             string xmlString = sr.ReadToEnd();
             sr.Close();
             stream.Close();
-            string toFormattedStr = xmlString;
-            INIIO.saveLogInf(toFormattedStr);//记录xml数据
-            return toFormattedStr;
+            INIIO.saveLogInf(xmlString);//记录xml数据
+            return xmlString;
         }
         private static string ConvertXmlToUTF8String(XmlDocument xmlDoc)
         {
@@ -413,26 +410,22 @@ namespace vehicleContour
             string xmlString = sr.ReadToEnd();
             sr.Close();
             stream.Close();
-            string toFormattedStr = xmlString;
-            INIIO.saveLogInf(toFormattedStr);//记录xml数据
-            return toFormattedStr;
+            INIIO.saveLogInf(xmlString);//记录xml数据
+            return xmlString;
         }
         /// <summary>
         /// 发送字符串信息
         /// </summary>
         void sendMessageToClient(string deviceid, string msgSend)
         {
-            string msg = msgSend;
-            byte[] buffer = System.Text.Encoding.UTF8.GetBytes(msg);
-            string socketClient = "";
-            socketClient = deviceid;
-             if (string.IsNullOrEmpty(socketClient))
+            byte[] buffer = System.Text.Encoding.UTF8.GetBytes(msgSend);
+             if (string.IsNullOrEmpty(deviceid))
             {
                 MessageBox.Show("请选择你要发送的好友！！！");
                 return;
             }
-            dict[socketClient].Send(buffer);
-            ShowMsg(msg);
+            dict[deviceid].Send(buffer);
+            ShowMsg(msgSend);
 
         }
         #endregion

@@ -812,7 +812,7 @@ namespace vehicleContour
 				// Driver weight is taken off the summed axle groups. For example, groups 1200 +
 				// 1500 = 2700 kg with a driver of 75 kg gives 2625 kg. No groups gives 0 minus the
 				// driver weight.
-				vehicleprofile.zbzl = (int)weight - vehicleprofile.jkyweight;
+				vehicleprofile.zbzl = weight - vehicleprofile.jkyweight;
 
 				// Groups are written 0-based here, for example "第0组：1200kg  第1组：1500kg  ". This
 				// text goes only to the log.

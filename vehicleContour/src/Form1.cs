@@ -1079,8 +1079,7 @@ namespace vehicleContour
             // program folder when that object is created.
             ini.INIIO.startpath = startup;
             configdataini = new configIni.configDataIni(startup);
-            configIni.sqldata sqlConfig = new configIni.sqldata();
-            sqlConfig = configdataini.getsqldata();
+            configIni.sqldata sqlConfig = configdataini.getsqldata();
             VCM100login.DBHelperSQL dbHelper = new VCM100login.DBHelperSQL(sqlConfig.SERVERIP, sqlConfig.NAME, sqlConfig.USER, sqlConfig.PASSWORD);
             string[] args = Environment.GetCommandLineArgs();
             // Element 0 of GetCommandLineArgs is the program itself, so Length greater than 1

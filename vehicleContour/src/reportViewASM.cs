@@ -542,8 +542,8 @@ namespace vehicleContour
                 {
                     // The front view plots the scan position as the column and the height as the
                     // row.
-                    coordinateX = (int)(float)this.arrayleft[i, 2];
-                    coordinateY = (int)(float)this.arrayleft[i, 1];
+                    coordinateX = (int)this.arrayleft[i, 2];
+                    coordinateY = (int)this.arrayleft[i, 1];
                     // Row 0 and column 0 are excluded along with anything outside the canvas, so
                     // edge points are not drawn.
                     if ((coordinateX > 0) && (coordinateX < 500) && (coordinateY > 0) && (coordinateY < 300))
@@ -560,8 +560,8 @@ namespace vehicleContour
             {
                 try
                 {
-                    coordinateX = (int)(float)this.arrayright[i, 2];
-                    coordinateY = (int)(float)this.arrayright[i, 1];
+                    coordinateX = (int)this.arrayright[i, 2];
+                    coordinateY = (int)this.arrayright[i, 1];
                     if ((coordinateX > 0) && (coordinateX < 500) && (coordinateY > 0) && (coordinateY < 300))
                     {
                         this.img1[coordinateY, coordinateX] = new Bgr(255, 255, 255);
@@ -580,8 +580,8 @@ namespace vehicleContour
                 {
                     // The top view plots the scan position as the column and the lateral x as the
                     // row.
-                    coordinateX = (int)(float)this.arrayleft[i, 2];
-                    coordinateY = (int)(float)this.arrayleft[i, 0];
+                    coordinateX = (int)this.arrayleft[i, 2];
+                    coordinateY = (int)this.arrayleft[i, 0];
                     if ((coordinateX > 0) && (coordinateX < 500) && (coordinateY > 0) && (coordinateY < 300))
                     {
                         this.img2[coordinateY, coordinateX] = new Bgr(255, 255, 255);
@@ -598,8 +598,8 @@ namespace vehicleContour
             {
                 try
                 {
-                    coordinateX = (int)(float)this.arrayright[i, 2];
-                    coordinateY = (int)(float)this.arrayright[i, 0];
+                    coordinateX = (int)this.arrayright[i, 2];
+                    coordinateY = (int)this.arrayright[i, 0];
                     if ((coordinateX > 0) && (coordinateX < 500) && (coordinateY > 0) && (coordinateY < 300))
                     {
                         this.img2[coordinateY, coordinateX] = new Bgr(255, 255, 255);

@@ -276,7 +276,7 @@ namespace vehicleContour
             // the height and width fit in 300 px. Example: a span of 10000, leftheight 4500 and
             // WIDTH 3000 give 0.05, 0.0638 and 0.1, so k = 0.05. When the file has a single line
             // the span is 0 and k1 is infinite, so k2 or k3 wins.
-            double k1 = 500 / (double)vehicleLength;
+            double k1 = 500 / vehicleLength;
             double k2 = 300 / (double)(leftheight + 200);
             double k3 = 300 / (double)(Form1.backdata.WIDTH);
             double k = k1;
@@ -535,8 +535,7 @@ namespace vehicleContour
                         // the scan drawing and the height that is centred on row 150.
                         vehicleLength = int.Parse(record.LENGTH);
                         vehicleheight = int.Parse(record.HEIGHT);
-                        bool initdatasucc = init_data(laserPath);
-                        if (initdatasucc)
+                        if (init_data(laserPath))
                         {
                             CvInvoke.cvSaveImage(Application.StartupPath + "\\picture\\laserFront.jpg", img1.Ptr, IntPtr.Zero);
                             CvInvoke.cvSaveImage(Application.StartupPath + "\\picture\\laserTop.jpg", img2.Ptr, IntPtr.Zero);

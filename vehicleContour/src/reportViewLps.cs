@@ -297,7 +297,7 @@ namespace vehicleContour
             double a2 = datebuffer.Max();
             // This local k hides the field of the same name, and only the local is used here. As
             // in readData, the smallest of the length, height and width scales is chosen.
-            double k = 500.0 / (double)a1;
+            double k = 500.0 / a1;
             double m = 300.0 / (leftheight + 200.0);
             double n = 300.0 / (Form1.backdata.WIDTH);
             double bb = k;

@@ -372,9 +372,9 @@ namespace vehicleContour
                 readDataFileStream(filename);
 
                 // The lists always hold whole triples, so dividing by 3 loses nothing.
-                vertexarraycountLeft = (int)(databufferLeft.Count / 3);
+                vertexarraycountLeft = databufferLeft.Count / 3;
                
-                vertexarraycountRight = (int)(databufferRight.Count / 3);
+                vertexarraycountRight = databufferRight.Count / 3;
                 arrayleft = new float[vertexarraycountLeft, 3];
 
                 arrayright = new float[vertexarraycountRight, 3];

@@ -124,7 +124,7 @@ namespace vehicleContour
                             {
                                  databufferLeft.Add(leftarray_x[i]);
                                  databufferLeft.Add(leftarray_y[i]);
-                                 databufferLeft.Add((float)tempx);
+                                 databufferLeft.Add(tempx);
                             }
                         }
                         if (rightarray_x[i] > 0 && rightarray_x[i] < width / 2 - 150)
@@ -133,7 +133,7 @@ namespace vehicleContour
                             {
                                 databufferRight.Add(rightarray_x[i]);
                                 databufferRight.Add(rightarray_y[i]);
-                                databufferRight.Add((float)tempx);
+                                databufferRight.Add(tempx);
                             }
                         }
                     }

@@ -122,7 +122,6 @@ namespace calvoVik
             babh1.InnerText = babh;
             vbifglxx.AppendChild(babh1);
             node1.AppendChild(vbifglxx);
-            DataTable ret = null;
 
             INIIO.saveXmlLogInf("XTLB:" + Xtlb);
             // The interface serial is masked in the log; only the category and the interface id
@@ -161,7 +160,6 @@ namespace calvoVik
             vbifglxx.AppendChild(jyjgbh1);
             vbifglxx.AppendChild(jyxm1);
             node1.AppendChild(vbifglxx);
-            DataTable ret = null;
 
             string strRet = System.Web.HttpUtility.UrlDecode(outlineservice.queryObjectOut(Xtlb, Jkxlh, "18F01", ConvertXmlToStringNoEncoder(doc)));
             INIIO.saveXmlLogInf("RECEIVE:\r\n" + strRet);
@@ -204,7 +202,6 @@ namespace calvoVik
             vbifglxx.AppendChild(clsbdh1);
             vbifglxx.AppendChild(jyjgbh1);
             node1.AppendChild(vbifglxx);
-            DataTable ret = null;
 
             INIIO.saveXmlLogInf("XTLB:" + Xtlb);
             INIIO.saveXmlLogInf("JKXLH:***");
@@ -501,8 +498,7 @@ namespace calvoVik
                     // A single Read call fills the buffer. The return value is not checked, so a
                     // short read leaves trailing zero bytes in the Base64 text.
                     r.Read(Buf, 0, filelength);
-                    string strHtml = Convert.ToBase64String(Buf);
-                    return strHtml;
+                    return Convert.ToBase64String(Buf);
                 }
                 catch
                 {
@@ -531,8 +527,7 @@ namespace calvoVik
                     byte[] Buf = new byte[filelength];
                     BinaryReader r = new BinaryReader(fs);
                     r.Read(Buf, 0, filelength);
-                    string strHtml = Convert.ToBase64String(Buf);
-                    return strHtml;
+                    return Convert.ToBase64String(Buf);
                 }
                 catch
                 {
@@ -620,8 +615,7 @@ namespace calvoVik
             // The +7 is the length of "</body>", so the slice keeps both tags. For example, m=10
             // and n=40 give Substring(10, 37), which ends just after the closing tag. If either
             // tag is missing, IndexOf returns -1 and Substring throws.
-            string xmlinf1 = str.ToString().Substring(m, n - m + 7);
-            return xmlinf1;
+            return str.ToString().Substring(m, n - m + 7);
         }
 
         /// <summary>
@@ -633,8 +627,7 @@ namespace calvoVik
         {
             try
             {
-                DataSet ds = new DataSet();
-                ds = XmlToData.CXmlToDataSet(xmlstring);
+                DataSet ds = XmlToData.CXmlToDataSet(xmlstring);
                 string code = ds.Tables[0].Rows[0]["code"].ToString();    //获取状态码，如果为1则表示请求成功，如果为0则通过result获取失败原因
                 string result = "";
                 if (code != "1")
@@ -644,8 +637,7 @@ namespace calvoVik
                 if (code == "1")             //如果状态码为1，则返回成功
                 {
 
-                    string vehiinfo = GetbodyInfo(xmlstring);
-                    return XmlToData.CXmlToDatatTable(vehiinfo);
+                    return XmlToData.CXmlToDatatTable(GetbodyInfo(xmlstring));
 
                 }
                 return null;
@@ -664,8 +656,7 @@ namespace calvoVik
         {
             try
             {
-                DataSet ds = new DataSet();
-                ds = XmlToData.CXmlToDataSet(xmlstring);
+                DataSet ds = XmlToData.CXmlToDataSet(xmlstring);
                 code = ds.Tables[0].Rows[0]["code"].ToString();    //获取状态码，如果为1则表示请求成功，如果为0则通过result获取失败原因
                 message = "";
                 if (code != "1")
@@ -675,8 +666,7 @@ namespace calvoVik
                 if (code == "1")             //如果状态码为1，则返回成功
                 {
 
-                    string vehiinfo = GetbodyInfo(xmlstring);
-                    return XmlToData.CXmlToDatatTable(vehiinfo);
+                    return XmlToData.CXmlToDatatTable(GetbodyInfo(xmlstring));
 
                 }
                 return null;

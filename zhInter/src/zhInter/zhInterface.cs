@@ -589,8 +589,7 @@ namespace zhInter
                     // is not checked.
                     Reader.Read(ArrByte, 0, filelength);
                     // 转换并赋值 
-                    string filetext = Convert.ToBase64String(ArrByte);
-                    return filetext;
+                    return Convert.ToBase64String(ArrByte);
                 }
                 catch
                 {
@@ -617,8 +616,7 @@ namespace zhInter
                     BinaryReader Reader = new BinaryReader(file);
                     Reader.Read(ArrByte, 0, filelength);
                     // 转换并赋值 
-                    string filetext = Convert.ToBase64String(ArrByte);
-                    return filetext;
+                    return Convert.ToBase64String(ArrByte);
                 }
                 catch
                 {
@@ -712,8 +710,7 @@ namespace zhInter
             int intpos2 = content.ToString().IndexOf("</body>");
             // The added 7 is the length of "</body>", so the closing tag is kept in the result.
             // For example, tags at 10 and 40 give Substring(10, 37).
-            string newstr = content.ToString().Substring(intpos1, intpos2 - intpos1 + 7);
-            return newstr;
+            return content.ToString().Substring(intpos1, intpos2 - intpos1 + 7);
         }
 
         /// <summary>
@@ -722,8 +719,7 @@ namespace zhInter
         /// </summary>
         public DataTable ReadVehicleListDatatable(string xmlstring)
         {
-            DataSet ds = new DataSet();
-            ds = XmlToData.CXmlToDataSet(xmlstring);
+            DataSet ds = XmlToData.CXmlToDataSet(xmlstring);
             string code = ds.Tables[0].Rows[0]["code"].ToString();
             string messagz = "";
             if (code != "1")
@@ -734,8 +730,7 @@ namespace zhInter
             // leads to null.
             if (code == "1")
             {
-                string mstr=GetbodyInfo(xmlstring);
-                return XmlToData.CXmlToDatatTable(mstr);
+                return XmlToData.CXmlToDatatTable(GetbodyInfo(xmlstring));
             }
             else
             {
@@ -750,8 +745,7 @@ namespace zhInter
         /// <returns></returns>
         public DataTable ReadVehicleInfDatatable(string xmlstring)
         {
-            DataSet ds = new DataSet();
-            ds = XmlToData.CXmlToDataSet(xmlstring);
+            DataSet ds = XmlToData.CXmlToDataSet(xmlstring);
             string code = ds.Tables[0].Rows[0]["code"].ToString();
             string messagz="";
             if(code!="1")
@@ -760,8 +754,7 @@ namespace zhInter
             Console.Write(messagz + "\r\n");
             if (code == "1")
             {
-                string mstr = GetbodyInfo(xmlstring);
-                return XmlToData.CXmlToDatatTable(mstr);
+                return XmlToData.CXmlToDatatTable(GetbodyInfo(xmlstring));
             }
             else
             {
