@@ -127,15 +127,15 @@ namespace  configIni
           /// <returns></returns>
           public dorvavoInterfaceData getdaleidata()
           {
-              dorvavoInterfaceData sqldatasetting = new dorvavoInterfaceData();
+              dorvavoInterfaceData daleidatasetting = new dorvavoInterfaceData();
 
 
               StringBuilder temp = new StringBuilder();
               temp.Length = 2048;
               // A missing url key falls back to a local service address.
               INIIO.GetPrivateProfileString("大雷联网", "url", "http://localhost/FVTSEX/DataSwap.asmx", temp, 2048, startuppath + "\\appConfig.ini");
-              sqldatasetting.Url = temp.ToString().Trim();
-              return sqldatasetting;
+              daleidatasetting.Url = temp.ToString().Trim();
+              return daleidatasetting;
           }
 
           public bool savesqldata(sqldata configinidata)

@@ -237,11 +237,11 @@ namespace vehicleContour
             if (flag1 == true && flag2 == true)
             {
                 Point FO = System.Windows.Forms.Control.MousePosition;
-                int Gy = FM.X - FO.X;
-                int Gx = FM.Y - FO.Y;
+                int dx = FM.X - FO.X;
+                int dy = FM.Y - FO.Y;
                 // The form moves by the cursor's offset from the press point, so the grab point
                 // stays under the cursor.
-                this.Location = new Point(FL.X - Gy, FL.Y - Gx);
+                this.Location = new Point(FL.X - dx, FL.Y - dy);
             }
         }
 
@@ -267,9 +267,9 @@ namespace vehicleContour
             if (flag1 == true && flag2 == true)
             {
                 Point FO = System.Windows.Forms.Control.MousePosition;
-                int Gy = FM.X - FO.X;
-                int Gx = FM.Y - FO.Y;
-                this.Location = new Point(FL.X - Gy, FL.Y - Gx);
+                int dx = FM.X - FO.X;
+                int dy = FM.Y - FO.Y;
+                this.Location = new Point(FL.X - dx, FL.Y - dy);
             }
         }
 

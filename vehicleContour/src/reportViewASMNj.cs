@@ -526,8 +526,8 @@ namespace vehicleContour
                     // Both laser parameters then point at the freshly saved front and top views.
                     if (File.Exists(Application.StartupPath + image.IMAGEBACKDIR.Remove(image.IMAGEBACKDIR.Length - 4, 4).Remove(0, 1) + "Laser.jpg"))
                     {
-                        string imagefrontdir = image.IMAGEBACKDIR.Remove(image.IMAGEBACKDIR.Length - 4, 4) + "Laser.jpg";
-                        imageLaserBack = @"file:///" + Application.StartupPath + imagefrontdir.Remove(0, 1);
+                        string imagebackdir = image.IMAGEBACKDIR.Remove(image.IMAGEBACKDIR.Length - 4, 4) + "Laser.jpg";
+                        imageLaserBack = @"file:///" + Application.StartupPath + imagebackdir.Remove(0, 1);
                     }
                     else if (laserPath != "" && record.LWH)
                     {

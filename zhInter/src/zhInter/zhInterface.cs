@@ -327,8 +327,8 @@ namespace zhInter
             strclsbdh.InnerText = model.clsbdh;
             XmlElement strgwjysbbh = doc.CreateElement("gwjysbbh");
             strgwjysbbh.InnerText = model.gwjysbbh;
-            XmlElement stryjxm = doc.CreateElement("jyxm");
-            stryjxm.InnerText = model.jyxm;
+            XmlElement strjyxm = doc.CreateElement("jyxm");
+            strjyxm.InnerText = model.jyxm;
             XmlElement strkssj = doc.CreateElement("kssj");
             // The start time is passed through as a string. The caller must already format it the
             // way the service expects.
@@ -341,7 +341,7 @@ namespace zhInter
             basenode.AppendChild(strhphm);
             basenode.AppendChild(strclsbdh);
             basenode.AppendChild(strgwjysbbh);
-            basenode.AppendChild(stryjxm);
+            basenode.AppendChild(strjyxm);
             basenode.AppendChild(strkssj);
             rootnode.AppendChild(basenode);
             string repstr = HttpUtility.UrlDecode(outlineservice.writeObjectOut(Xtlb, Jkxlh, "18C55", ConvertXmlToString(doc)));
@@ -379,8 +379,8 @@ namespace zhInter
             strclsbdh.InnerText = model.clsbdh;
             XmlElement strgwjysbbh = doc.CreateElement("gwjysbbh");
             strgwjysbbh.InnerText = model.gwjysbbh;
-            XmlElement stryjxm = doc.CreateElement("jyxm");
-            stryjxm.InnerText = model.jyxm;
+            XmlElement strjyxm = doc.CreateElement("jyxm");
+            strjyxm.InnerText = model.jyxm;
             XmlElement strjssj = doc.CreateElement("jssj");
             strjssj.InnerText = model.jssj;
             basenode.AppendChild(strjylsh);
@@ -391,7 +391,7 @@ namespace zhInter
             basenode.AppendChild(strhphm);
             basenode.AppendChild(strclsbdh);
             basenode.AppendChild(strgwjysbbh);
-            basenode.AppendChild(stryjxm);
+            basenode.AppendChild(strjyxm);
             basenode.AppendChild(strjssj);
             rootnode.AppendChild(basenode);
             string repstr = HttpUtility.UrlDecode(outlineservice.writeObjectOut(Xtlb, Jkxlh, "18C58", ConvertXmlToString(doc)));
@@ -419,8 +419,8 @@ namespace zhInter
             strjyjgbh.InnerText = model.jyjgbh;
             XmlElement strjcxdh = doc.CreateElement("jcxdh");
             strjcxdh.InnerText = model.jcxdh;
-            XmlElement stryjxm = doc.CreateElement("jyxm");
-            stryjxm.InnerText = model.jyxm;
+            XmlElement strjyxm = doc.CreateElement("jyxm");
+            strjyxm.InnerText = model.jyxm;
             XmlElement strjycs = doc.CreateElement("jycs");
             strjycs.InnerText = model.jycs;
             XmlElement strcwkc = doc.CreateElement("cwkc");
@@ -435,7 +435,7 @@ namespace zhInter
             basenode.AppendChild(strjylsh);
             basenode.AppendChild(strjyjgbh);
             basenode.AppendChild(strjcxdh);
-            basenode.AppendChild(stryjxm);
+            basenode.AppendChild(strjyxm);
             basenode.AppendChild(strjycs);
             basenode.AppendChild(strcwkc);
             basenode.AppendChild(strcwkk);
