@@ -25,7 +25,7 @@ namespace StationTests
             Form1.staffweight.Clear();
             ProgramStartTests.AddOperator("测试员", "pw1");
             Station station = new Station();
-            // a station without an LED board (an LED that failed to open throws when the window closes)
+            // a station without an LED board (nothing listens on the shipped LED port)
             Station.Setting("LED", "LED屏", "否");
             station.Login("测试员", "pw1");
             return station;

@@ -7,7 +7,7 @@
 // Each name is a public field of the board; int, double, bool (1/0/true/false) and int[] (comma
 // separated) values. A line is applied whole or, if any pair does not parse, not at all.
 // Board → feeder: each command the program sends, as the member name followed by its arguments
-// separated by spaces, text last, e.g. `Set_ClearWeight`, `Set_Display 1 左:5200kg`.
+// separated by spaces, text last, e.g. `Set_ClearWeight`, `Set_Display 0 左:5200kg`.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,4 @@
-/* Stand-in for the two kernel32.dll functions the first commit calls through P/Invoke:
+/* Stand-in for the two kernel32.dll functions the program calls through P/Invoke:
  * GetNativeSystemInfo (configIni/src/SoftRegister/WindowsHelper.cs) and SetLocalTime
  * (configIni/src/setSystemDatetime.cs). Built by gcc from configIni/configIni.csproj into
  * libkernel32stub.so; Mono finds it through the dllmap in configIni/configIni.dll.config.

@@ -528,7 +528,8 @@ namespace vehicleContour
             for (int i = 0; i < databufferLeft.Count; i += 3)
             {
                 // Left points go to the right of column 150 and right points to the left of it
-                // (line 478), so the two sides mirror each other around the centre line.
+                // (the databufferRight loop below), so the two sides mirror each other around the
+                // centre line.
                 databufferLeft[i] = (float)(150 + databufferLeft[i] * bfb);
                 // Rows grow downward, so heights are flipped around vehicleheight / 2 at row 150.
                 databufferLeft[i + 1] = (float)(150 - (databufferLeft[i + 1] - vehicleheight / 2) * bfb);

@@ -1,6 +1,6 @@
 using System.Web.Services.Protocols;
 
-// SOAP 1.1 proxy used by zhInterface, in the form of 002's DataSwap: the same two operations,
+// SOAP 1.1 proxy used by zhInterface, in the form of calvoVik's DataSwap: the same two operations,
 // document/literal, wrapped, empty SOAPAction.
 
 /// <remarks/>
