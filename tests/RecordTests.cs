@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Npgsql;
 using SYS_MODEL;
 using vehicleContour;
 using Xunit;
@@ -155,7 +153,6 @@ namespace StationTests
         {
             foreach (string clid in saved)
             {
-                recordModel model = Form1.vcmlogin.getCarInfatDetectListByCLID(clid);
                 Form1.vcmlogin.deleteCarDetectbyCLID(clid);
                 Form1.vcmlogin.deleteImagebyLSH("wk" + clid.Substring(1));
             }

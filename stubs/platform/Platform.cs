@@ -21,7 +21,6 @@ namespace PlatformStub
     public class PlatformWrite
     {
         public string Jkid;
-        public string Xml;
         public Dictionary<string, string> Fields;
     }
 
@@ -155,7 +154,7 @@ namespace PlatformStub
             if (!vehicles.Any(v => Value(v, "jylsh") == fields["jylsh"]))
                 return Reply("0", "检验流水号" + fields["jylsh"] + "不存在", null);
             lock (Writes)
-                Writes.Add(new PlatformWrite { Jkid = jkid, Xml = xml, Fields = fields });
+                Writes.Add(new PlatformWrite { Jkid = jkid, Fields = fields });
             if (writeLog != null)
                 File.AppendAllText(writeLog, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + jkid + " " + Regex.Replace(xml, @"\s*\n\s*", "") + Environment.NewLine);
             return Reply("1", "写入成功", null);
