@@ -1086,18 +1086,15 @@ namespace vehicleContour
                         ShowMsg("更新结果到数据库失败\r\n");
                     }
                 }
-                buttontext(shapeButtonStart, "开始");
-                isTesting = false;
-                setPanelVisible(panelMonitor, false);
             }
             catch (Exception ex)
             {
                 INIIO.saveLogInf("整备质量测试发生异常:" + ex.Message);
                 ShowMsg("发生异常:" + ex.Message + "\r\n");
-                buttontext(shapeButtonStart, "开始");
-                isTesting = false;
-                setPanelVisible(panelMonitor, false);
             }
+            buttontext(shapeButtonStart, "开始");
+            isTesting = false;
+            setPanelVisible(panelMonitor, false);
         }
 
         #endregion
