@@ -129,6 +129,9 @@ namespace StationTests
             using (TcpClient client = new TcpClient("127.0.0.1", serverPort))
             {
                 NetworkStream stream = client.GetStream();
+                // A message that ends as one but holds no request is passed over; the next one is answered.
+                stream.Write(Encoding.UTF8.GetBytes("<Message>noise</Message>"), 0, 24);
+                Thread.Sleep(500);
                 Assert.Contains("<Result>1</Result>", Request(stream, "checkState", ""));
                 string started = Request(stream, "startTest", "<CLLX>K33</CLLX><CLHP>川A7T001</CLHP><VIN>LVIN0001</VIN><CZ>王五</CZ><ZBZL>1500</ZBZL><JCLB>0</JCLB><CPYS>2</CPYS><HPZL>02</HPZL><FDJHM>E1</FDJHM><PPXH>P1</PPXH>");
                 Assert.Contains("<Result>1</Result>", started);

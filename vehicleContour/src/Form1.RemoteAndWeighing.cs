@@ -259,13 +259,20 @@ namespace vehicleContour
         }
         public string ReadACKname(string xmlstring)
         {
-            DataSet ds = new DataSet();
-            StringReader SR = new StringReader(xmlstring);
-            XmlTextReader reader = new XmlTextReader(SR);
-            reader.XmlResolver = null;
-            ds.ReadXml(reader);
-            DataTable dt1 = ds.Tables[1];
-            return dt1.Rows[0]["Name"].ToString();
+            try
+            {
+                DataSet ds = new DataSet();
+                StringReader SR = new StringReader(xmlstring);
+                XmlTextReader reader = new XmlTextReader(SR);
+                reader.XmlResolver = null;
+                ds.ReadXml(reader);
+                DataTable dt1 = ds.Tables[1];
+                return dt1.Rows[0]["Name"].ToString();
+            }
+            catch (Exception)
+            {
+                return ""; // not a request it can read: RecMsg shows the message as it came
+            }
         }
         public string ReadVehicleInf(string xmlstring)
         {
