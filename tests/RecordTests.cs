@@ -249,6 +249,14 @@ namespace StationTests
                 Assert.Contains("parameterLengthWc = 20(0.4%)", lines);
                 Assert.Contains("parameterHxLengthBz = 3000", lines);
                 Assert.Contains("parameterHxHeightWc = 20(1.3%)", lines);
+
+                // Style 1: a record with one wheelbase leaves the fifth wheelbase empty.
+                Form1.backdata.ReportStyle = 1;
+                screen.Click("button1");
+                screen.Ui(() => lines = screen.Station.Get<Panel>("panelTest").Controls.OfType<reportViewZc>().Single()
+                    .Controls[0].Controls[0].Text.Split('\n').Select(l => l.Trim()).ToArray());
+                Assert.Contains("parameterZJ1 = 3000", lines);
+                Assert.Contains("parameterZJ5 = /", lines);
             }
         }
 

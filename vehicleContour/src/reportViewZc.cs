@@ -658,9 +658,9 @@ namespace vehicleContour
                         data = dstr.Split(';');
 
 
-                    // Up to five axle entries are read at fixed slots 0 to 4 with the total at
-                    // slot 0. Longer lists take the total from slot 5. Every slot used must exist
-                    // or Split indexing throws.
+                    // Up to five axle entries are read at fixed slots 0 to 4 (slot 4 only where the
+                    // record has it) with the total at slot 0. Longer lists take the total from
+                    // slot 5. Every other slot used must exist or Split indexing throws.
                     if (record.YL4.Split(';')[1].Split('/').Count() <= 5)
                     {
                         ReportParameter[] reportParameter = new ReportParameter[]    //报表参数
@@ -730,7 +730,7 @@ namespace vehicleContour
                         new ReportParameter("parameterZJ2", record.YL4.Split(';')[0].Split('/')[1] == ""?"/": record.YL4.Split(';')[0].Split('/')[1] ),
                         new ReportParameter("parameterZJ3", record.YL4.Split(';')[0].Split('/')[2] == ""?"/": record.YL4.Split(';')[0].Split('/')[2] ),
                         new ReportParameter("parameterZJ4", record.YL4.Split(';')[0].Split('/')[3] == ""?"/": record.YL4.Split(';')[0].Split('/')[3] ),
-                        new ReportParameter("parameterZJ5", record.YL4.Split(';')[0].Split('/')[0] == ""?"/": record.YL4.Split(';')[0].Split('/')[0] ),
+                        new ReportParameter("parameterZJ5", record.YL4.Split(';')[0].Split('/').Length < 5 || record.YL4.Split(';')[0].Split('/')[4] == ""?"/": record.YL4.Split(';')[0].Split('/')[4] ),
                         //总质量
 
                         new ReportParameter("parameterTOTALZJBZ", record.YL4.Split(';')[1].Split('/')[0]  == ""?"/": record.YL4.Split(';')[1].Split('/')[0] ),
